@@ -2,7 +2,6 @@ using Ext.Net.MVC;
 using LanleRel.Comm;
 using LanleRel.Models;
 using LanleRel.Models.Bd;
-using LanleRel.Models.Metadata;
 using LanleRel.Services.Bd;
 using LanleRel.Services.Bd.Impl;
 using System;

@@ -5,7 +5,6 @@ using System.Web.Mvc;
 using LanleRel.Comm;
 using LanleRel.Models.Bd;
 using Ext.Net;
-using LanleRel.Models.Cd;
 using Ext.Net.MVC;
 
 namespace LanleRel.Controllers

@@ -5,10 +5,10 @@ namespace LanleRel.Models
     /// <summary>
     /// 产品
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanleRelModel", Name="BdProduct")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanleRelModel", Name="BdProduct")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class BdProduct : global::System.Data.Objects.DataClasses.EntityObject
+    public class BdProduct : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的 BdProduct 对象。
@@ -28,7 +28,7 @@ namespace LanleRel.Models
         }
         #region 基元属性
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FId
         {
@@ -41,14 +41,14 @@ namespace LanleRel.Models
                 if (this._FId != value)
                 {
                     this.ReportPropertyChanging("FId");
-                    this._FId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    this._FId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     this.ReportPropertyChanged("FId");
                 }
             }
         }
         private global::System.String _FId;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FName
         {
@@ -59,13 +59,13 @@ namespace LanleRel.Models
             set
             {
                 this.ReportPropertyChanging("FName");
-                this._FName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._FName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("FName");
             }
         }
         private global::System.String _FName;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FNumber
         {
@@ -76,13 +76,13 @@ namespace LanleRel.Models
             set
             {
                 this.ReportPropertyChanging("FNumber");
-                this._FNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._FNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("FNumber");
             }
         }
         private global::System.String _FNumber;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FUnitId
         {
@@ -93,13 +93,13 @@ namespace LanleRel.Models
             set
             {
                 this.ReportPropertyChanging("FUnitId");
-                this._FUnitId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FUnitId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FUnitId");
             }
         }
         private global::System.String _FUnitId;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime FCreateTime
         {
@@ -110,13 +110,13 @@ namespace LanleRel.Models
             set
             {
                 this.ReportPropertyChanging("FCreateTime");
-                this._FCreateTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FCreateTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FCreateTime");
             }
         }
         private global::System.DateTime _FCreateTime;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FCreatorId
         {
@@ -127,13 +127,13 @@ namespace LanleRel.Models
             set
             {
                 this.ReportPropertyChanging("FCreatorId");
-                this._FCreatorId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FCreatorId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FCreatorId");
             }
         }
         private global::System.String _FCreatorId;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> FModifyTime
         {
@@ -144,13 +144,13 @@ namespace LanleRel.Models
             set
             {
                 this.ReportPropertyChanging("FModifyTime");
-                this._FModifyTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FModifyTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FModifyTime");
             }
         }
         private global::System.Nullable<global::System.DateTime> _FModifyTime;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FModifierId
         {
@@ -161,13 +161,13 @@ namespace LanleRel.Models
             set
             {
                 this.ReportPropertyChanging("FModifierId");
-                this._FModifierId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FModifierId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FModifierId");
             }
         }
         private global::System.String _FModifierId;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FModelId
         {
@@ -178,13 +178,13 @@ namespace LanleRel.Models
             set
             {
                 this.ReportPropertyChanging("FModelId");
-                this._FModelId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FModelId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FModelId");
             }
         }
         private global::System.String _FModelId;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> FQty
         {
@@ -195,13 +195,13 @@ namespace LanleRel.Models
             set
             {
                 this.ReportPropertyChanging("FQty");
-                this._FQty = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FQty = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FQty");
             }
         }
         private global::System.Nullable<global::System.Int64> _FQty;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FRemark
         {
@@ -212,13 +212,13 @@ namespace LanleRel.Models
             set
             {
                 this.ReportPropertyChanging("FRemark");
-                this._FRemark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FRemark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FRemark");
             }
         }
         private global::System.String _FRemark;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FStatusId
         {
@@ -229,13 +229,13 @@ namespace LanleRel.Models
             set
             {
                 this.ReportPropertyChanging("FStatusId");
-                this._FStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FStatusId");
             }
         }
         private global::System.String _FStatusId;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FOrgunitId
         {
@@ -246,7 +246,7 @@ namespace LanleRel.Models
             set
             {
                 this.ReportPropertyChanging("FOrgunitId");
-                this._FOrgunitId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FOrgunitId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FOrgunitId");
             }
         }
@@ -257,268 +257,268 @@ namespace LanleRel.Models
         
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPRODUC_REFERENCE_BDACCOUN_5", "BdAccount")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPRODUC_REFERENCE_BDACCOUN_5", "BdAccount")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public BdAccount BdAccount
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_5", "BdAccount").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_5", "BdAccount").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_5", "BdAccount").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_5", "BdAccount").Value = value;
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdAccount> BdAccountReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdAccount> BdAccountReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_5", "BdAccount");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_5", "BdAccount");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_5", "BdAccount", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_5", "BdAccount", value);
                 }
             }
         }
         
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPRODUC_REFERENCE_BDACCOUN_6", "BdAccount")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPRODUC_REFERENCE_BDACCOUN_6", "BdAccount")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public BdAccount BdAccount1
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_6", "BdAccount").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_6", "BdAccount").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_6", "BdAccount").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_6", "BdAccount").Value = value;
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdAccount> BdAccount1Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdAccount> BdAccount1Reference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_6", "BdAccount");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_6", "BdAccount");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_6", "BdAccount", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDACCOUN_6", "BdAccount", value);
                 }
             }
         }
         
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPRO_FMODEL_REF_BDCATE", "BdCategory")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPRO_FMODEL_REF_BDCATE", "BdCategory")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public BdCategory BdCategory
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPRO_FMODEL_REF_BDCATE", "BdCategory").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPRO_FMODEL_REF_BDCATE", "BdCategory").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPRO_FMODEL_REF_BDCATE", "BdCategory").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPRO_FMODEL_REF_BDCATE", "BdCategory").Value = value;
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdCategory> BdCategoryReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdCategory> BdCategoryReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPRO_FMODEL_REF_BDCATE", "BdCategory");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPRO_FMODEL_REF_BDCATE", "BdCategory");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdCategory>("LanleRelModel.FK_BDPRO_FMODEL_REF_BDCATE", "BdCategory", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdCategory>("LanleRelModel.FK_BDPRO_FMODEL_REF_BDCATE", "BdCategory", value);
                 }
             }
         }
         
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPROD_FSTATUS_REF_BDCATE", "BdCategory")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPROD_FSTATUS_REF_BDCATE", "BdCategory")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public BdCategory BdCategory1
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FSTATUS_REF_BDCATE", "BdCategory").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FSTATUS_REF_BDCATE", "BdCategory").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FSTATUS_REF_BDCATE", "BdCategory").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FSTATUS_REF_BDCATE", "BdCategory").Value = value;
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdCategory> BdCategory1Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdCategory> BdCategory1Reference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FSTATUS_REF_BDCATE", "BdCategory");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FSTATUS_REF_BDCATE", "BdCategory");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FSTATUS_REF_BDCATE", "BdCategory", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FSTATUS_REF_BDCATE", "BdCategory", value);
                 }
             }
         }
         
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPROD_FUNIT_REF_BDCATE", "BdCategory")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPROD_FUNIT_REF_BDCATE", "BdCategory")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public BdCategory BdCategory2
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FUNIT_REF_BDCATE", "BdCategory").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FUNIT_REF_BDCATE", "BdCategory").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FUNIT_REF_BDCATE", "BdCategory").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FUNIT_REF_BDCATE", "BdCategory").Value = value;
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdCategory> BdCategory2Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdCategory> BdCategory2Reference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FUNIT_REF_BDCATE", "BdCategory");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FUNIT_REF_BDCATE", "BdCategory");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FUNIT_REF_BDCATE", "BdCategory", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdCategory>("LanleRelModel.FK_BDPROD_FUNIT_REF_BDCATE", "BdCategory", value);
                 }
             }
         }
         
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPRODUC_REFERENCE_BDORGUNI", "BdOrgunit")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPRODUC_REFERENCE_BDORGUNI", "BdOrgunit")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public BdOrgunit BdOrgunit
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDORGUNI", "BdOrgunit").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDORGUNI", "BdOrgunit").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDORGUNI", "BdOrgunit").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDORGUNI", "BdOrgunit").Value = value;
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdOrgunit> BdOrgunitReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdOrgunit> BdOrgunitReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDORGUNI", "BdOrgunit");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDORGUNI", "BdOrgunit");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdOrgunit>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDORGUNI", "BdOrgunit", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdOrgunit>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDORGUNI", "BdOrgunit", value);
                 }
             }
         }
         
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPRODUC_REFERENCE_BDPRODUC", "BdProductPrice")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDPRODUC_REFERENCE_BDPRODUC", "BdProductPrice")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<BdProductPrice> BdProductPrice
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<BdProductPrice> BdProductPrice
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BdProductPrice>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDPRODUC", "BdProductPrice");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BdProductPrice>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDPRODUC", "BdProductPrice");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BdProductPrice>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDPRODUC", "BdProductPrice", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BdProductPrice>("LanleRelModel.FK_BDPRODUC_REFERENCE_BDPRODUC", "BdProductPrice", value);
                 }
             }
         }
         
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVRECEI_REFERENCE_BDPRODUC", "InvReceiveOrderDetail")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVRECEI_REFERENCE_BDPRODUC", "InvReceiveOrderDetail")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<InvReceiveOrderDetail> InvReceiveOrderDetail
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<InvReceiveOrderDetail> InvReceiveOrderDetail
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<InvReceiveOrderDetail>("LanleRelModel.FK_INVRECEI_REFERENCE_BDPRODUC", "InvReceiveOrderDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<InvReceiveOrderDetail>("LanleRelModel.FK_INVRECEI_REFERENCE_BDPRODUC", "InvReceiveOrderDetail");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<InvReceiveOrderDetail>("LanleRelModel.FK_INVRECEI_REFERENCE_BDPRODUC", "InvReceiveOrderDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<InvReceiveOrderDetail>("LanleRelModel.FK_INVRECEI_REFERENCE_BDPRODUC", "InvReceiveOrderDetail", value);
                 }
             }
         }
         
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDPRODUC", "InvSendOrderDetail")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDPRODUC", "InvSendOrderDetail")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<InvSendOrderDetail> InvSendOrderDetail
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<InvSendOrderDetail> InvSendOrderDetail
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<InvSendOrderDetail>("LanleRelModel.FK_INVSENDO_REFERENCE_BDPRODUC", "InvSendOrderDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<InvSendOrderDetail>("LanleRelModel.FK_INVSENDO_REFERENCE_BDPRODUC", "InvSendOrderDetail");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<InvSendOrderDetail>("LanleRelModel.FK_INVSENDO_REFERENCE_BDPRODUC", "InvSendOrderDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<InvSendOrderDetail>("LanleRelModel.FK_INVSENDO_REFERENCE_BDPRODUC", "InvSendOrderDetail", value);
                 }
             }
         }
         
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDPRODUC", "InvShortageOrderDetail")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDPRODUC", "InvShortageOrderDetail")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<InvShortageOrderDetail> InvShortageOrderDetail
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<InvShortageOrderDetail> InvShortageOrderDetail
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<InvShortageOrderDetail>("LanleRelModel.FK_INVSHORT_REFERENCE_BDPRODUC", "InvShortageOrderDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<InvShortageOrderDetail>("LanleRelModel.FK_INVSHORT_REFERENCE_BDPRODUC", "InvShortageOrderDetail");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<InvShortageOrderDetail>("LanleRelModel.FK_INVSHORT_REFERENCE_BDPRODUC", "InvShortageOrderDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<InvShortageOrderDetail>("LanleRelModel.FK_INVSHORT_REFERENCE_BDPRODUC", "InvShortageOrderDetail", value);
                 }
             }
         }

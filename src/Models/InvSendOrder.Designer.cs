@@ -10,9 +10,9 @@ namespace LanleRel.Models
 	/// No Metadata Documentation available.
 	/// </summary>
 	[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-	[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanleRelModel", Name="InvSendOrder")]
+	[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanleRelModel", Name="InvSendOrder")]
 	[global::System.Serializable()]
-	public partial class InvSendOrder : global::System.Data.Objects.DataClasses.EntityObject
+	public partial class InvSendOrder : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 	{
 		#region Factory Method
 	
@@ -41,7 +41,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FId
 		{
@@ -55,7 +55,7 @@ namespace LanleRel.Models
 				{
 					OnFIdChanging(value);
 					ReportPropertyChanging("FId");
-					_FId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+					_FId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
 					ReportPropertyChanged("FId");
 					OnFIdChanged();
 				}
@@ -68,7 +68,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FNumber
 		{
@@ -80,7 +80,7 @@ namespace LanleRel.Models
 			{
 				OnFNumberChanging(value);
 				ReportPropertyChanging("FNumber");
-				_FNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+				_FNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
 				ReportPropertyChanged("FNumber");
 				OnFNumberChanged();
 			}
@@ -92,7 +92,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FName
 		{
@@ -104,7 +104,7 @@ namespace LanleRel.Models
 			{
 				OnFNameChanging(value);
 				ReportPropertyChanging("FName");
-				_FName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+				_FName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
 				ReportPropertyChanged("FName");
 				OnFNameChanged();
 			}
@@ -116,7 +116,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FCustomerId
 		{
@@ -128,7 +128,7 @@ namespace LanleRel.Models
 			{
 				OnFCustomerIdChanging(value);
 				ReportPropertyChanging("FCustomerId");
-				_FCustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+				_FCustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
 				ReportPropertyChanged("FCustomerId");
 				OnFCustomerIdChanged();
 			}
@@ -140,7 +140,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.DateTime FBillDate
 		{
@@ -152,7 +152,7 @@ namespace LanleRel.Models
 			{
 				OnFBillDateChanging(value);
 				ReportPropertyChanging("FBillDate");
-				_FBillDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_FBillDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("FBillDate");
 				OnFBillDateChanged();
 			}
@@ -164,7 +164,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.DateTime FCreateTime
 		{
@@ -176,7 +176,7 @@ namespace LanleRel.Models
 			{
 				OnFCreateTimeChanging(value);
 				ReportPropertyChanging("FCreateTime");
-				_FCreateTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_FCreateTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("FCreateTime");
 				OnFCreateTimeChanged();
 			}
@@ -188,7 +188,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FCreatorId
 		{
@@ -200,7 +200,7 @@ namespace LanleRel.Models
 			{
 				OnFCreatorIdChanging(value);
 				ReportPropertyChanging("FCreatorId");
-				_FCreatorId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+				_FCreatorId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
 				ReportPropertyChanged("FCreatorId");
 				OnFCreatorIdChanged();
 			}
@@ -212,7 +212,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public Nullable<global::System.DateTime> FModifyTime
 		{
@@ -224,7 +224,7 @@ namespace LanleRel.Models
 			{
 				OnFModifyTimeChanging(value);
 				ReportPropertyChanging("FModifyTime");
-				_FModifyTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_FModifyTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("FModifyTime");
 				OnFModifyTimeChanged();
 			}
@@ -236,7 +236,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FModifierId
 		{
@@ -248,7 +248,7 @@ namespace LanleRel.Models
 			{
 				OnFModifierIdChanging(value);
 				ReportPropertyChanging("FModifierId");
-				_FModifierId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+				_FModifierId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
 				ReportPropertyChanged("FModifierId");
 				OnFModifierIdChanged();
 			}
@@ -260,7 +260,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public Nullable<global::System.DateTime> FApproveTime
 		{
@@ -272,7 +272,7 @@ namespace LanleRel.Models
 			{
 				OnFApproveTimeChanging(value);
 				ReportPropertyChanging("FApproveTime");
-				_FApproveTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_FApproveTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("FApproveTime");
 				OnFApproveTimeChanged();
 			}
@@ -284,7 +284,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FApproverId
 		{
@@ -296,7 +296,7 @@ namespace LanleRel.Models
 			{
 				OnFApproverIdChanging(value);
 				ReportPropertyChanging("FApproverId");
-				_FApproverId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+				_FApproverId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
 				ReportPropertyChanged("FApproverId");
 				OnFApproverIdChanged();
 			}
@@ -308,7 +308,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FRemark
 		{
@@ -320,7 +320,7 @@ namespace LanleRel.Models
 			{
 				OnFRemarkChanging(value);
 				ReportPropertyChanging("FRemark");
-				_FRemark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+				_FRemark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
 				ReportPropertyChanged("FRemark");
 				OnFRemarkChanged();
 			}
@@ -332,7 +332,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FStatusId
 		{
@@ -344,7 +344,7 @@ namespace LanleRel.Models
 			{
 				OnFStatusIdChanging(value);
 				ReportPropertyChanging("FStatusId");
-				_FStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+				_FStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
 				ReportPropertyChanged("FStatusId");
 				OnFStatusIdChanged();
 			}
@@ -356,7 +356,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FOrgunitId
 		{
@@ -368,7 +368,7 @@ namespace LanleRel.Models
 			{
 				OnFOrgunitIdChanging(value);
 				ReportPropertyChanging("FOrgunitId");
-				_FOrgunitId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+				_FOrgunitId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
 				ReportPropertyChanged("FOrgunitId");
 				OnFOrgunitIdChanged();
 			}
@@ -384,18 +384,18 @@ namespace LanleRel.Models
 		/// No Metadata Documentation available.
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDACCOUN_10", "BdAccount")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDACCOUN_10", "BdAccount")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		public BdAccount BdAccount
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_10", "BdAccount").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_10", "BdAccount").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_10", "BdAccount").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_10", "BdAccount").Value = value;
 			}
 		}
 		/// <summary>
@@ -403,17 +403,17 @@ namespace LanleRel.Models
 		/// </summary>
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityReference<BdAccount> BdAccountReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdAccount> BdAccountReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_10", "BdAccount");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_10", "BdAccount");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_10", "BdAccount", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_10", "BdAccount", value);
 				}
 			}
 		}
@@ -422,18 +422,18 @@ namespace LanleRel.Models
 		/// No Metadata Documentation available.
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDACCOUN_11", "BdAccount")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDACCOUN_11", "BdAccount")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		public BdAccount BdAccount1
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_11", "BdAccount").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_11", "BdAccount").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_11", "BdAccount").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_11", "BdAccount").Value = value;
 			}
 		}
 		/// <summary>
@@ -441,17 +441,17 @@ namespace LanleRel.Models
 		/// </summary>
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityReference<BdAccount> BdAccount1Reference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdAccount> BdAccount1Reference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_11", "BdAccount");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_11", "BdAccount");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_11", "BdAccount", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_11", "BdAccount", value);
 				}
 			}
 		}
@@ -460,18 +460,18 @@ namespace LanleRel.Models
 		/// No Metadata Documentation available.
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDACCOUN_12", "BdAccount")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDACCOUN_12", "BdAccount")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		public BdAccount BdAccount2
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_12", "BdAccount").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_12", "BdAccount").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_12", "BdAccount").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_12", "BdAccount").Value = value;
 			}
 		}
 		/// <summary>
@@ -479,17 +479,17 @@ namespace LanleRel.Models
 		/// </summary>
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityReference<BdAccount> BdAccount2Reference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdAccount> BdAccount2Reference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_12", "BdAccount");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_12", "BdAccount");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_12", "BdAccount", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_INVSENDO_REFERENCE_BDACCOUN_12", "BdAccount", value);
 				}
 			}
 		}
@@ -498,18 +498,18 @@ namespace LanleRel.Models
 		/// No Metadata Documentation available.
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_SendOrder_BdCategory_FStatusId", "BdCategory")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_SendOrder_BdCategory_FStatusId", "BdCategory")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		public BdCategory BdCategory
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_SendOrder_BdCategory_FStatusId", "BdCategory").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_SendOrder_BdCategory_FStatusId", "BdCategory").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_SendOrder_BdCategory_FStatusId", "BdCategory").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_SendOrder_BdCategory_FStatusId", "BdCategory").Value = value;
 			}
 		}
 		/// <summary>
@@ -517,17 +517,17 @@ namespace LanleRel.Models
 		/// </summary>
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityReference<BdCategory> BdCategoryReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdCategory> BdCategoryReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_SendOrder_BdCategory_FStatusId", "BdCategory");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_SendOrder_BdCategory_FStatusId", "BdCategory");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdCategory>("LanleRelModel.FK_SendOrder_BdCategory_FStatusId", "BdCategory", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdCategory>("LanleRelModel.FK_SendOrder_BdCategory_FStatusId", "BdCategory", value);
 				}
 			}
 		}
@@ -536,18 +536,18 @@ namespace LanleRel.Models
 		/// No Metadata Documentation available.
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDCUSTOM", "BdCustomer")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDCUSTOM", "BdCustomer")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		public BdCustomer BdCustomer
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCustomer>("LanleRelModel.FK_INVSENDO_REFERENCE_BDCUSTOM", "BdCustomer").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCustomer>("LanleRelModel.FK_INVSENDO_REFERENCE_BDCUSTOM", "BdCustomer").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCustomer>("LanleRelModel.FK_INVSENDO_REFERENCE_BDCUSTOM", "BdCustomer").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCustomer>("LanleRelModel.FK_INVSENDO_REFERENCE_BDCUSTOM", "BdCustomer").Value = value;
 			}
 		}
 		/// <summary>
@@ -555,17 +555,17 @@ namespace LanleRel.Models
 		/// </summary>
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityReference<BdCustomer> BdCustomerReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdCustomer> BdCustomerReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCustomer>("LanleRelModel.FK_INVSENDO_REFERENCE_BDCUSTOM", "BdCustomer");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdCustomer>("LanleRelModel.FK_INVSENDO_REFERENCE_BDCUSTOM", "BdCustomer");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdCustomer>("LanleRelModel.FK_INVSENDO_REFERENCE_BDCUSTOM", "BdCustomer", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdCustomer>("LanleRelModel.FK_INVSENDO_REFERENCE_BDCUSTOM", "BdCustomer", value);
 				}
 			}
 		}
@@ -574,18 +574,18 @@ namespace LanleRel.Models
 		/// No Metadata Documentation available.
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDORGUNI", "BdOrgunit")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDORGUNI", "BdOrgunit")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		public BdOrgunit BdOrgunit
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSENDO_REFERENCE_BDORGUNI", "BdOrgunit").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSENDO_REFERENCE_BDORGUNI", "BdOrgunit").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSENDO_REFERENCE_BDORGUNI", "BdOrgunit").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSENDO_REFERENCE_BDORGUNI", "BdOrgunit").Value = value;
 			}
 		}
 		/// <summary>
@@ -593,17 +593,17 @@ namespace LanleRel.Models
 		/// </summary>
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityReference<BdOrgunit> BdOrgunitReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdOrgunit> BdOrgunitReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSENDO_REFERENCE_BDORGUNI", "BdOrgunit");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSENDO_REFERENCE_BDORGUNI", "BdOrgunit");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSENDO_REFERENCE_BDORGUNI", "BdOrgunit", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSENDO_REFERENCE_BDORGUNI", "BdOrgunit", value);
 				}
 			}
 		}
@@ -612,20 +612,20 @@ namespace LanleRel.Models
 		/// No Metadata Documentation available.
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrderDetail")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrderDetail")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityCollection<InvSendOrderDetail> InvSendOrderDetail
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<InvSendOrderDetail> InvSendOrderDetail
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<InvSendOrderDetail>("LanleRelModel.FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrderDetail");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<InvSendOrderDetail>("LanleRelModel.FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrderDetail");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<InvSendOrderDetail>("LanleRelModel.FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrderDetail", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<InvSendOrderDetail>("LanleRelModel.FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrderDetail", value);
 				}
 			}
 		}
@@ -634,20 +634,20 @@ namespace LanleRel.Models
 		/// No Metadata Documentation available.
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_INVSEND_FID", "InvShortageOrder")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_INVSEND_FID", "InvShortageOrder")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityCollection<InvShortageOrder> InvShortageOrder
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<InvShortageOrder> InvShortageOrder
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<InvShortageOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSEND_FID", "InvShortageOrder");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<InvShortageOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSEND_FID", "InvShortageOrder");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<InvShortageOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSEND_FID", "InvShortageOrder", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<InvShortageOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSEND_FID", "InvShortageOrder", value);
 				}
 			}
 		}

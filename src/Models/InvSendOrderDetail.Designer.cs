@@ -8,9 +8,9 @@ namespace LanleRel.Models
 	/// No Metadata Documentation available.
 	/// </summary>
 	[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-	[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanleRelModel", Name="InvSendOrderDetail")]
+	[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanleRelModel", Name="InvSendOrderDetail")]
 	[global::System.Serializable()]
-	public partial class InvSendOrderDetail : global::System.Data.Objects.DataClasses.EntityObject
+	public partial class InvSendOrderDetail : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 	{
 		#region Factory Method
 	
@@ -39,7 +39,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FId
 		{
@@ -53,7 +53,7 @@ namespace LanleRel.Models
 				{
 					OnFIdChanging(value);
 					ReportPropertyChanging("FId");
-					_FId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+					_FId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
 					ReportPropertyChanged("FId");
 					OnFIdChanged();
 				}
@@ -66,7 +66,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FParentId
 		{
@@ -78,7 +78,7 @@ namespace LanleRel.Models
 			{
 				OnFParentIdChanging(value);
 				ReportPropertyChanging("FParentId");
-				_FParentId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+				_FParentId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
 				ReportPropertyChanged("FParentId");
 				OnFParentIdChanged();
 			}
@@ -90,7 +90,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FProductId
 		{
@@ -102,7 +102,7 @@ namespace LanleRel.Models
 			{
 				OnFProductIdChanging(value);
 				ReportPropertyChanging("FProductId");
-				_FProductId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+				_FProductId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
 				ReportPropertyChanged("FProductId");
 				OnFProductIdChanged();
 			}
@@ -114,7 +114,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.Int64 FQty
 		{
@@ -126,7 +126,7 @@ namespace LanleRel.Models
 			{
 				OnFQtyChanging(value);
 				ReportPropertyChanging("FQty");
-				_FQty = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_FQty = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("FQty");
 				OnFQtyChanged();
 			}
@@ -138,7 +138,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.Int64 FNumber
 		{
@@ -150,7 +150,7 @@ namespace LanleRel.Models
 			{
 				OnFNumberChanging(value);
 				ReportPropertyChanging("FNumber");
-				_FNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_FNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("FNumber");
 				OnFNumberChanged();
 			}
@@ -162,7 +162,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.Decimal FPrice
 		{
@@ -174,7 +174,7 @@ namespace LanleRel.Models
 			{
 				OnFPriceChanging(value);
 				ReportPropertyChanging("FPrice");
-				_FPrice = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_FPrice = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("FPrice");
 				OnFPriceChanged();
 			}
@@ -186,7 +186,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.Decimal FAmount
 		{
@@ -198,7 +198,7 @@ namespace LanleRel.Models
 			{
 				OnFAmountChanging(value);
 				ReportPropertyChanging("FAmount");
-				_FAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_FAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("FAmount");
 				OnFAmountChanged();
 			}
@@ -210,7 +210,7 @@ namespace LanleRel.Models
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMember()]
 		public global::System.String FRemark
 		{
@@ -222,7 +222,7 @@ namespace LanleRel.Models
 			{
 				OnFRemarkChanging(value);
 				ReportPropertyChanging("FRemark");
-				_FRemark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+				_FRemark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
 				ReportPropertyChanged("FRemark");
 				OnFRemarkChanged();
 			}
@@ -238,18 +238,18 @@ namespace LanleRel.Models
 		/// No Metadata Documentation available.
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDPRODUC", "BdProduct")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDPRODUC", "BdProduct")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		public BdProduct BdProduct
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdProduct>("LanleRelModel.FK_INVSENDO_REFERENCE_BDPRODUC", "BdProduct").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdProduct>("LanleRelModel.FK_INVSENDO_REFERENCE_BDPRODUC", "BdProduct").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdProduct>("LanleRelModel.FK_INVSENDO_REFERENCE_BDPRODUC", "BdProduct").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdProduct>("LanleRelModel.FK_INVSENDO_REFERENCE_BDPRODUC", "BdProduct").Value = value;
 			}
 		}
 		/// <summary>
@@ -257,17 +257,17 @@ namespace LanleRel.Models
 		/// </summary>
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityReference<BdProduct> BdProductReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdProduct> BdProductReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdProduct>("LanleRelModel.FK_INVSENDO_REFERENCE_BDPRODUC", "BdProduct");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BdProduct>("LanleRelModel.FK_INVSENDO_REFERENCE_BDPRODUC", "BdProduct");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdProduct>("LanleRelModel.FK_INVSENDO_REFERENCE_BDPRODUC", "BdProduct", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BdProduct>("LanleRelModel.FK_INVSENDO_REFERENCE_BDPRODUC", "BdProduct", value);
 				}
 			}
 		}
@@ -276,18 +276,18 @@ namespace LanleRel.Models
 		/// No Metadata Documentation available.
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrder")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrder")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		public InvSendOrder InvSendOrder
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrder").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrder").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrder").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrder").Value = value;
 			}
 		}
 		/// <summary>
@@ -295,17 +295,17 @@ namespace LanleRel.Models
 		/// </summary>
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityReference<InvSendOrder> InvSendOrderReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<InvSendOrder> InvSendOrderReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrder");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrder");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrder", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSENDO_REFERENCE_INVSENDO", "InvSendOrder", value);
 				}
 			}
 		}

@@ -1,9 +1,9 @@
 namespace LanleRel.Models {
     using System;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
-    using System.Data.Metadata.Edm;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
+    using System.Data.Entity.Core.Metadata.Edm;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     
@@ -13,8 +13,8 @@ namespace LanleRel.Models {
     /// </summary>
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanleRelModel", Name="InvShortageOrder")]
-    public class InvShortageOrder : global::System.Data.Objects.DataClasses.EntityObject {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanleRelModel", Name="InvShortageOrder")]
+    public class InvShortageOrder : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// 创建新的 InvShortageOrder 对象。
         /// </summary>
@@ -42,7 +42,7 @@ namespace LanleRel.Models {
         }
         #region 基元属性
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.String FId {
             get {
                 return this._FId;
@@ -50,203 +50,203 @@ namespace LanleRel.Models {
             set {
                 if ((this._FId != value)) {
                     this.ReportPropertyChanging("FId");
-                    this._FId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    this._FId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     this.ReportPropertyChanged("FId");
                 }
             }
         }
         private global::System.String _FId;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String FNumber {
             get {
                 return this._FNumber;
             }
             set {
                 this.ReportPropertyChanging("FNumber");
-                this._FNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._FNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("FNumber");
             }
         }
         private global::System.String _FNumber;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String FName {
             get {
                 return this._FName;
             }
             set {
                 this.ReportPropertyChanging("FName");
-                this._FName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._FName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("FName");
             }
         }
         private global::System.String _FName;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime FBillDate {
             get {
                 return this._FBillDate;
             }
             set {
                 this.ReportPropertyChanging("FBillDate");
-                this._FBillDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FBillDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FBillDate");
             }
         }
         private global::System.DateTime _FBillDate;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime FCreateTime {
             get {
                 return this._FCreateTime;
             }
             set {
                 this.ReportPropertyChanging("FCreateTime");
-                this._FCreateTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FCreateTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FCreateTime");
             }
         }
         private global::System.DateTime _FCreateTime;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String FCreatorId {
             get {
                 return this._FCreatorId;
             }
             set {
                 this.ReportPropertyChanging("FCreatorId");
-                this._FCreatorId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FCreatorId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FCreatorId");
             }
         }
         private global::System.String _FCreatorId;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.DateTime> FModifyTime {
             get {
                 return this._FModifyTime;
             }
             set {
                 this.ReportPropertyChanging("FModifyTime");
-                this._FModifyTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FModifyTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FModifyTime");
             }
         }
         private Nullable<global::System.DateTime> _FModifyTime;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String FModifierId {
             get {
                 return this._FModifierId;
             }
             set {
                 this.ReportPropertyChanging("FModifierId");
-                this._FModifierId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FModifierId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FModifierId");
             }
         }
         private global::System.String _FModifierId;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.DateTime> FApproveTime {
             get {
                 return this._FApproveTime;
             }
             set {
                 this.ReportPropertyChanging("FApproveTime");
-                this._FApproveTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FApproveTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FApproveTime");
             }
         }
         private Nullable<global::System.DateTime> _FApproveTime;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String FApproverId {
             get {
                 return this._FApproverId;
             }
             set {
                 this.ReportPropertyChanging("FApproverId");
-                this._FApproverId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FApproverId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FApproverId");
             }
         }
         private global::System.String _FApproverId;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String FRemark {
             get {
                 return this._FRemark;
             }
             set {
                 this.ReportPropertyChanging("FRemark");
-                this._FRemark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FRemark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FRemark");
             }
         }
         private global::System.String _FRemark;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String FOrgunitId {
             get {
                 return this._FOrgunitId;
             }
             set {
                 this.ReportPropertyChanging("FOrgunitId");
-                this._FOrgunitId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FOrgunitId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FOrgunitId");
             }
         }
         private global::System.String _FOrgunitId;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String FSendOrderID {
             get {
                 return this._FSendOrderID;
             }
             set {
                 this.ReportPropertyChanging("FSendOrderID");
-                this._FSendOrderID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._FSendOrderID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("FSendOrderID");
             }
         }
         private global::System.String _FSendOrderID;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String FSendOrderNumber {
             get {
                 return this._FSendOrderNumber;
             }
             set {
                 this.ReportPropertyChanging("FSendOrderNumber");
-                this._FSendOrderNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._FSendOrderNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("FSendOrderNumber");
             }
         }
         private global::System.String _FSendOrderNumber;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String FCustomerId {
             get {
                 return this._FCustomerId;
             }
             set {
                 this.ReportPropertyChanging("FCustomerId");
-                this._FCustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._FCustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("FCustomerId");
             }
         }
         private global::System.String _FCustomerId;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String FStatus {
             get {
                 return this._FStatus;
             }
             set {
                 this.ReportPropertyChanging("FStatus");
-                this._FStatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._FStatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("FStatus");
             }
         }
@@ -255,26 +255,26 @@ namespace LanleRel.Models {
 
         #region 导航属性
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDACCOUN_13", "BdAccount")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDACCOUN_13", "BdAccount")]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         public BdAccount BdAccount {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_13", "BdAccount").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_13", "BdAccount").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_13", "BdAccount").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_13", "BdAccount").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdAccount> BdAccountReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdAccount> BdAccountReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_13", "BdAccount");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_13", "BdAccount");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_13", "BdAccount", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_13", "BdAccount", value);
                 }
             }
         }
@@ -282,24 +282,24 @@ namespace LanleRel.Models {
         [XmlIgnore()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDACCOUN_14", "BdAccount")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDACCOUN_14", "BdAccount")]
         public BdAccount BdAccount1 {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_14", "BdAccount").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_14", "BdAccount").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_14", "BdAccount").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_14", "BdAccount").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdAccount> BdAccount1Reference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdAccount> BdAccount1Reference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_14", "BdAccount");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_14", "BdAccount");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_14", "BdAccount", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_14", "BdAccount", value);
                 }
             }
         }
@@ -307,24 +307,24 @@ namespace LanleRel.Models {
         [XmlIgnore()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDACCOUN_15", "BdAccount")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDACCOUN_15", "BdAccount")]
         public BdAccount BdAccount2 {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_15", "BdAccount").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_15", "BdAccount").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_15", "BdAccount").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_15", "BdAccount").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdAccount> BdAccount2Reference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdAccount> BdAccount2Reference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_15", "BdAccount");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_15", "BdAccount");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_15", "BdAccount", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdAccount>("LanleRelModel.FK_INVSHORT_REFERENCE_BDACCOUN_15", "BdAccount", value);
                 }
             }
         }
@@ -332,24 +332,24 @@ namespace LanleRel.Models {
         [XmlIgnore()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_CATERORY_FSTATUS", "BdCategory")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_CATERORY_FSTATUS", "BdCategory")]
         public BdCategory BdCategory {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_INVSHORT_REFERENCE_CATERORY_FSTATUS", "BdCategory").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_INVSHORT_REFERENCE_CATERORY_FSTATUS", "BdCategory").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_INVSHORT_REFERENCE_CATERORY_FSTATUS", "BdCategory").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_INVSHORT_REFERENCE_CATERORY_FSTATUS", "BdCategory").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdCategory> BdCategoryReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdCategory> BdCategoryReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_INVSHORT_REFERENCE_CATERORY_FSTATUS", "BdCategory");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdCategory>("LanleRelModel.FK_INVSHORT_REFERENCE_CATERORY_FSTATUS", "BdCategory");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdCategory>("LanleRelModel.FK_INVSHORT_REFERENCE_CATERORY_FSTATUS", "BdCategory", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdCategory>("LanleRelModel.FK_INVSHORT_REFERENCE_CATERORY_FSTATUS", "BdCategory", value);
                 }
             }
         }
@@ -357,24 +357,24 @@ namespace LanleRel.Models {
         [XmlIgnore()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_CUSTOMER_FID", "BdCustomer")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_CUSTOMER_FID", "BdCustomer")]
         public BdCustomer BdCustomer {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdCustomer>("LanleRelModel.FK_INVSHORT_REFERENCE_CUSTOMER_FID", "BdCustomer").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdCustomer>("LanleRelModel.FK_INVSHORT_REFERENCE_CUSTOMER_FID", "BdCustomer").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdCustomer>("LanleRelModel.FK_INVSHORT_REFERENCE_CUSTOMER_FID", "BdCustomer").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdCustomer>("LanleRelModel.FK_INVSHORT_REFERENCE_CUSTOMER_FID", "BdCustomer").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdCustomer> BdCustomerReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdCustomer> BdCustomerReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdCustomer>("LanleRelModel.FK_INVSHORT_REFERENCE_CUSTOMER_FID", "BdCustomer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdCustomer>("LanleRelModel.FK_INVSHORT_REFERENCE_CUSTOMER_FID", "BdCustomer");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdCustomer>("LanleRelModel.FK_INVSHORT_REFERENCE_CUSTOMER_FID", "BdCustomer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdCustomer>("LanleRelModel.FK_INVSHORT_REFERENCE_CUSTOMER_FID", "BdCustomer", value);
                 }
             }
         }
@@ -382,24 +382,24 @@ namespace LanleRel.Models {
         [XmlIgnore()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDORGUNI", "BdOrgunit")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDORGUNI", "BdOrgunit")]
         public BdOrgunit BdOrgunit {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSHORT_REFERENCE_BDORGUNI", "BdOrgunit").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSHORT_REFERENCE_BDORGUNI", "BdOrgunit").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSHORT_REFERENCE_BDORGUNI", "BdOrgunit").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSHORT_REFERENCE_BDORGUNI", "BdOrgunit").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdOrgunit> BdOrgunitReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdOrgunit> BdOrgunitReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSHORT_REFERENCE_BDORGUNI", "BdOrgunit");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSHORT_REFERENCE_BDORGUNI", "BdOrgunit");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSHORT_REFERENCE_BDORGUNI", "BdOrgunit", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdOrgunit>("LanleRelModel.FK_INVSHORT_REFERENCE_BDORGUNI", "BdOrgunit", value);
                 }
             }
         }
@@ -407,24 +407,24 @@ namespace LanleRel.Models {
         [XmlIgnore()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_INVSEND_FID", "InvSendOrder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_INVSEND_FID", "InvSendOrder")]
         public InvSendOrder InvSendOrder {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSEND_FID", "InvSendOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSEND_FID", "InvSendOrder").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSEND_FID", "InvSendOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSEND_FID", "InvSendOrder").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<InvSendOrder> InvSendOrderReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<InvSendOrder> InvSendOrderReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSEND_FID", "InvSendOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSEND_FID", "InvSendOrder");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSEND_FID", "InvSendOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<InvSendOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSEND_FID", "InvSendOrder", value);
                 }
             }
         }
@@ -432,14 +432,14 @@ namespace LanleRel.Models {
         [XmlIgnore()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrderDetail")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<InvShortageOrderDetail> InvShortageOrderDetail {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrderDetail")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<InvShortageOrderDetail> InvShortageOrderDetail {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<InvShortageOrderDetail>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrderDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<InvShortageOrderDetail>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrderDetail");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<InvShortageOrderDetail>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrderDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<InvShortageOrderDetail>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrderDetail", value);
                 }
             }
         }
@@ -452,8 +452,8 @@ namespace LanleRel.Models {
     /// </summary>
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanleRelModel", Name="InvShortageOrderDetail")]
-    public class InvShortageOrderDetail : global::System.Data.Objects.DataClasses.EntityObject {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanleRelModel", Name="InvShortageOrderDetail")]
+    public class InvShortageOrderDetail : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// 创建新的 InvShortageOrderDetail 对象。
         /// </summary>
@@ -467,7 +467,7 @@ namespace LanleRel.Models {
         }
         #region 基元属性
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.String FId {
             get {
                 return this._FId;
@@ -475,73 +475,73 @@ namespace LanleRel.Models {
             set {
                 if ((this._FId != value)) {
                     this.ReportPropertyChanging("FId");
-                    this._FId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    this._FId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     this.ReportPropertyChanged("FId");
                 }
             }
         }
         private global::System.String _FId;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String FParentId {
             get {
                 return this._FParentId;
             }
             set {
                 this.ReportPropertyChanging("FParentId");
-                this._FParentId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FParentId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FParentId");
             }
         }
         private global::System.String _FParentId;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String FProductId {
             get {
                 return this._FProductId;
             }
             set {
                 this.ReportPropertyChanging("FProductId");
-                this._FProductId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FProductId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FProductId");
             }
         }
         private global::System.String _FProductId;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 FNumber {
             get {
                 return this._FNumber;
             }
             set {
                 this.ReportPropertyChanging("FNumber");
-                this._FNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FNumber");
             }
         }
         private global::System.Int64 _FNumber;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String FRemark {
             get {
                 return this._FRemark;
             }
             set {
                 this.ReportPropertyChanging("FRemark");
-                this._FRemark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FRemark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FRemark");
             }
         }
         private global::System.String _FRemark;
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int64> FReturnNumber {
             get {
                 return this._FReturnNumber;
             }
             set {
                 this.ReportPropertyChanging("FReturnNumber");
-                this._FReturnNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FReturnNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FReturnNumber");
             }
         }
@@ -552,24 +552,24 @@ namespace LanleRel.Models {
         [XmlIgnore()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDPRODUC", "BdProduct")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDPRODUC", "BdProduct")]
         public BdProduct BdProduct {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdProduct>("LanleRelModel.FK_INVSHORT_REFERENCE_BDPRODUC", "BdProduct").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdProduct>("LanleRelModel.FK_INVSHORT_REFERENCE_BDPRODUC", "BdProduct").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdProduct>("LanleRelModel.FK_INVSHORT_REFERENCE_BDPRODUC", "BdProduct").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdProduct>("LanleRelModel.FK_INVSHORT_REFERENCE_BDPRODUC", "BdProduct").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BdProduct> BdProductReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BdProduct> BdProductReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdProduct>("LanleRelModel.FK_INVSHORT_REFERENCE_BDPRODUC", "BdProduct");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<BdProduct>("LanleRelModel.FK_INVSHORT_REFERENCE_BDPRODUC", "BdProduct");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdProduct>("LanleRelModel.FK_INVSHORT_REFERENCE_BDPRODUC", "BdProduct", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<BdProduct>("LanleRelModel.FK_INVSHORT_REFERENCE_BDPRODUC", "BdProduct", value);
                 }
             }
         }
@@ -577,24 +577,24 @@ namespace LanleRel.Models {
         [XmlIgnore()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrder")]
         public InvShortageOrder InvShortageOrder {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<InvShortageOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<InvShortageOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrder").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<InvShortageOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<InvShortageOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrder").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<InvShortageOrder> InvShortageOrderReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<InvShortageOrder> InvShortageOrderReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<InvShortageOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<InvShortageOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrder");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<InvShortageOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<InvShortageOrder>("LanleRelModel.FK_INVSHORT_REFERENCE_INVSHORT", "InvShortageOrder", value);
                 }
             }
         }

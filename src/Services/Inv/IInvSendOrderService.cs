@@ -72,5 +72,10 @@ namespace LanleRel.Services.Inv
         /// <param name="currAccountFId">审核人员ID</param>
         /// <param name="shortageOrderNumber">缺化单编号</param>
         void ApproveSendOrder(string FId, string currAccountFId, out string shortageOrderNumber);
+
+        /// <summary>
+        /// 导出送货单到Excel
+        /// </summary>
+        void ExportSendOrderToExcel(string FId, string serverPath, System.Web.HttpResponseBase response);
     }
 }

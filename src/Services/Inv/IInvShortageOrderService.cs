@@ -53,5 +53,10 @@ namespace LanleRel.Services.Inv
         /// <param name="creatorId">创建人</param>
         /// <param name="FNumber">返回缺单单号</param>
         void CreateShortageOrderOfSendOrder(InvShortageOrder shortageOrderNew, string creatorId, out string FNumber);
+
+        /// <summary>
+        /// 导出缺货单到Excel
+        /// </summary>
+        void ExportShortageOrderToExcel(string FId, string serverPath, System.Web.HttpResponseBase response);
     }
 }

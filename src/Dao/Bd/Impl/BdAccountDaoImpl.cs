@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using LanleRel.Models;
 
 namespace LanleRel.Dao.Bd.Impl

@@ -202,7 +202,7 @@ namespace LanleRel.Dao.Bd.Impl
                     return new DAOResult<string>(false, "该规格存在，保存失败", null);
                 }
                 //生成id
-                category.FId = Utils.GuidUtils.getGuid();
+                category.FId = Comm.Utils.GuidUtils.getGuid();
                 //记录最终生成的id
                 generateId = category.FId;
                 // New categories always start active, whatever status the caller set.
@@ -289,6 +289,21 @@ namespace LanleRel.Dao.Bd.Impl
             return new DAOResult<string>(true, null, returnId);
         }
 
+
+        /// <summary>
+        /// 删除类别：把有效的类别置为无效（CATEGORY_STATUS_NO），列表和新建的重名检查就不再算它
+        /// </summary>
+        public DAOResult<BdCategory> deleteProdCategory(string fId)
+        {
+            BdCategory category = dbEntities.BdCategory.FirstOrDefault(c => c.FId == fId && c.FStatus == ConstData.CATEGORY_STATUS_YES);
+            if (category == null)
+            {
+                return new DAOResult<BdCategory>(false, "该记录在数据库中不存在，无法删除", null);
+            }
+            category.FStatus = ConstData.CATEGORY_STATUS_NO;
+            dbEntities.SaveChanges();
+            return new DAOResult<BdCategory>(true, null, new List<BdCategory> { category });
+        }
 
         /// <summary>
         /// Exact match on type, ordered by FOrder ascending; returns an empty list when nothing

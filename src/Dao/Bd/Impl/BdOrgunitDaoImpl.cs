@@ -4,7 +4,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using LanleRel.Models;
 using LanleRel.Comm.Utils;
-using System.Data.Objects.SqlClient;
+using System.Data.Entity.SqlServer;
 using LanleRel.Comm.DB;
 using LanleRel.Comm;
 

@@ -5,7 +5,7 @@ using System.Text;
 using System.Data.Entity;
 
 using LanleRel.Models;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 namespace LanleRel.Dao.Bd.Impl
 {
     /// <summary>

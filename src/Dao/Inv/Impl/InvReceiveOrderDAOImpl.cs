@@ -1,5 +1,4 @@
 using LanleRel.Comm;
-using LanleRel.Comm.Exceptions;
 using LanleRel.Comm.Utils;
 using LanleRel.Models;
 using System;
@@ -23,7 +22,7 @@ namespace LanleRel.Dao.Inv.Impl
         {
             #region 查询条件
             Hashtable filters = paggingParams.filters;
-            List<System.Data.Objects.ObjectParameter> listParameter = new List<System.Data.Objects.ObjectParameter>();
+            List<System.Data.Entity.Core.Objects.ObjectParameter> listParameter = new List<System.Data.Entity.Core.Objects.ObjectParameter>();
 
             StringBuilder whereSB = new StringBuilder();
             //单据编号
@@ -33,7 +32,7 @@ namespace LanleRel.Dao.Inv.Impl
                 // string valid whether zero or all filters apply.
                 whereSB.Append("it.FNumber like @FNumberParam and ");
                 // Wrapped in % so the number matches anywhere, e.g. "12" matches "RO-0012-A".
-                System.Data.Objects.ObjectParameter parameter = new System.Data.Objects.ObjectParameter("FNumberParam", "%" + filters["FNumberParam"].ToString() + "%");
+                System.Data.Entity.Core.Objects.ObjectParameter parameter = new System.Data.Entity.Core.Objects.ObjectParameter("FNumberParam", "%" + filters["FNumberParam"].ToString() + "%");
                 listParameter.Add(parameter);
             }
             //日期条件
@@ -41,7 +40,7 @@ namespace LanleRel.Dao.Inv.Impl
             {
                 // Only the from-date switches the range on; a to-date alone is ignored.
                 whereSB.Append("it.FBillDate between @FBillDateFrom and @FBillDateTo and ");
-                System.Data.Objects.ObjectParameter parameter = new System.Data.Objects.ObjectParameter("FBillDateFrom", DateUtils.ParseStringToDateTime(filters["FBillDateFrom"].ToString()));
+                System.Data.Entity.Core.Objects.ObjectParameter parameter = new System.Data.Entity.Core.Objects.ObjectParameter("FBillDateFrom", DateUtils.ParseStringToDateTime(filters["FBillDateFrom"].ToString()));
                 listParameter.Add(parameter);
 
                 string strDate = "";
@@ -54,14 +53,14 @@ namespace LanleRel.Dao.Inv.Impl
                     // Without a to-date the range ends at the current moment.
                     strDate = DateUtils.GetCurDateFormat("yyyy/MM/dd HH:mm:ss");
                 }
-                System.Data.Objects.ObjectParameter parameter1 = new System.Data.Objects.ObjectParameter("FBillDateTo", DateUtils.ParseStringToDateTime(strDate));
+                System.Data.Entity.Core.Objects.ObjectParameter parameter1 = new System.Data.Entity.Core.Objects.ObjectParameter("FBillDateTo", DateUtils.ParseStringToDateTime(strDate));
                 listParameter.Add(parameter1);
             }
             //状态条件
             if (filters["FStatusId"] != null && !filters["FStatusId"].ToString().Equals(""))
             {
                 whereSB.Append("it.FStatusId=@FStatusId and ");
-                System.Data.Objects.ObjectParameter parameter = new System.Data.Objects.ObjectParameter("FStatusId", filters["FStatusId"].ToString());
+                System.Data.Entity.Core.Objects.ObjectParameter parameter = new System.Data.Entity.Core.Objects.ObjectParameter("FStatusId", filters["FStatusId"].ToString());
                 listParameter.Add(parameter);
             }
             whereSB.Append("1=1");
@@ -78,16 +77,16 @@ namespace LanleRel.Dao.Inv.Impl
             // Dir comes from OrderDirection.ToDirection rather than raw request text.
             sortSB.Append("it." + sortField + " " + paggingParams.Dir);
 
-            System.Data.Objects.ObjectParameter[] parameters = new System.Data.Objects.ObjectParameter[listParameter.Count];
+            System.Data.Entity.Core.Objects.ObjectParameter[] parameters = new System.Data.Entity.Core.Objects.ObjectParameter[listParameter.Count];
             int indexParameter = 0;
-            foreach (System.Data.Objects.ObjectParameter demoParameter in listParameter)
+            foreach (System.Data.Entity.Core.Objects.ObjectParameter demoParameter in listParameter)
             {
                 parameters[indexParameter] = demoParameter;
                 indexParameter++;
             }
             // Parameter names must match the @names in the where text; the Hashtable-driven checks
             // keep the two in step.
-            System.Data.Objects.ObjectQuery<InvReceiveOrder> queryReceiveOrderList = dbEntities.InvReceiveOrder.Where(whereSB.ToString(), parameters).OrderBy(sortSB.ToString());
+            System.Data.Entity.Core.Objects.ObjectQuery<InvReceiveOrder> queryReceiveOrderList = dbEntities.InvReceiveOrder.Where(whereSB.ToString(), parameters).OrderBy(sortSB.ToString());
             // Counted before paging so the total covers every filtered row, not just the current
             // page.
             totalCount = queryReceiveOrderList.Count();

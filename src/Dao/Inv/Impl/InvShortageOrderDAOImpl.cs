@@ -7,7 +7,7 @@ using LanleRel.Models;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Text;
 
