@@ -16,11 +16,11 @@ namespace LanleRel.Controllers
     [HandleError]
     public class AccountController : Controller
     {
-        public IBdAccountService accountService { get; set; }
+        public IBdAccountService accountService { get; set; } = new BdAccountServiceImpl();
 
-        public IBdRoleService roleService { get; set; }
+        public IBdRoleService roleService { get; set; } = new BdRoleServiceImpl();
 
-        private IBdCategoryService categoryService { get; set; }
+        private IBdCategoryService categoryService { get; set; } = new BdCategoryServiceImpl();
 
         /// <summary>
         /// 登录页面

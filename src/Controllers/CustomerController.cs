@@ -13,7 +13,7 @@ namespace LanleRel.Controllers
 {
     public class CustomerController : Controller
     {
-        private IBdCustomerService bd;
+        private IBdCustomerService bd = new BdCustomerServiceImpl();
 
         private IBdCustomerService customerService
         {

@@ -14,7 +14,7 @@ namespace LanleRel.Controllers
 {
     public class ProdCategoryController : Controller
     {
-        private IBdCategoryService bc;
+        private IBdCategoryService bc = new BdCategoryServiceImpl();
 
         private IBdCategoryService categoryService
         {

@@ -11,7 +11,7 @@ namespace LanleRel.Controllers
 {
     public class ProductController : Controller
     {
-        private LanleRel.Services.Bd.IBdProductService productService { get; set; }
+        private LanleRel.Services.Bd.IBdProductService productService { get; set; } = new LanleRel.Services.Bd.Impl.BdProductServiceImpl();
 
         /// <summary>
         /// 产品管理view

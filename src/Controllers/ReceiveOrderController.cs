@@ -26,7 +26,7 @@ namespace LanleRel.Controllers
         /// </summary>
         private IInvReceiveOrderService receiveOrderService { get; set; }
 
-        private IBdCategoryService categoryService { get; set; }
+        private IBdCategoryService categoryService { get; set; } = new BdCategoryServiceImpl();
         #endregion
 
         #region 视图

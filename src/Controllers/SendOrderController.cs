@@ -19,14 +19,14 @@ namespace LanleRel.Controllers
 {
     public class SendOrderController : Controller
     {
-        private IInvSendOrderService sendOrderService { get; set; }
-        private IInvSendOrderDetailService sendOrderDetailService { get; set; }
-        private IBdCategoryService categoryService { get; set; }
-        private IBdProductService productService { get; set; }
+        private IInvSendOrderService sendOrderService { get; set; } = new LanleRel.Services.Inv.Impl.InvSendOrderServiceImpl();
+        private IInvSendOrderDetailService sendOrderDetailService { get; set; } = new LanleRel.Services.Inv.Impl.InvSendOrderDetailServiceImpl();
+        private IBdCategoryService categoryService { get; set; } = new BdCategoryServiceImpl();
+        private IBdProductService productService { get; set; } = new BdProductServiceImpl();
 
-        private IBdCustomerService customerService { get; set; }
+        private IBdCustomerService customerService { get; set; } = new BdCustomerServiceImpl();
 
-        private BdAccount account = null;
+        private BdAccount account { get { return BaseController.GetCurrLoginAccount(); } }
 
         // GET: /SendOrder/
         public ActionResult AddOrder()

@@ -24,17 +24,16 @@ namespace LanleRel.Controllers
         /// <summary>
         /// 欠货单服务类
         /// </summary>
-        private IInvShortageOrderService shortageOrderServiceValue;
+        private IInvShortageOrderService shortageOrderServiceValue = new LanleRel.Services.Inv.Impl.InvShortageOrderServiceImpl();
         /// <summary>
-        /// Nothing in this controller assigns the services, so they must be set before any action
-        /// runs or the calls will fail.
+        /// The controller creates its services itself, as the services create their DAOs.
         /// </summary>
         private IInvShortageOrderService shortageOrderService
         {
             get { return shortageOrderServiceValue; }
             set { shortageOrderServiceValue = value; }
         }
-        private IBdCategoryService categoryServiceValue;
+        private IBdCategoryService categoryServiceValue = new LanleRel.Services.Bd.Impl.BdCategoryServiceImpl();
         private IBdCategoryService categoryService
         {
             get { return categoryServiceValue; }
