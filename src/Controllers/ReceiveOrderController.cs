@@ -22,9 +22,9 @@ namespace LanleRel.Controllers
     {
         #region 属性注入
         /// <summary>
-        /// Filled by property injection; a null service makes every data action throw.
+        /// The controller creates its services itself, as the services create their DAOs.
         /// </summary>
-        private IInvReceiveOrderService receiveOrderService { get; set; }
+        private IInvReceiveOrderService receiveOrderService { get; set; } = new LanleRel.Services.Inv.Impl.InvReceiveOrderServiceImpl();
 
         private IBdCategoryService categoryService { get; set; } = new BdCategoryServiceImpl();
         #endregion
