@@ -106,6 +106,7 @@ namespace LanleRel.Controllers
 
                 string custId = customerService.getCustomerByFName(FCustomer).FId;
                 string statusId = categoryService.getCategory(FStatus, ConstData.CATEGORY_SEND_ORDER_STATUS).FId;
+                string orgunitId = new BdOrgunitServiceImpl().findOrgunitId(ConstData.ORGUNIT_NAME_LC);
 
                 if (FId == null || FId.Equals(""))
                 {
@@ -123,6 +124,7 @@ namespace LanleRel.Controllers
                     model.FApproverId = account.FId;
                     model.FRemark = FRemark;
                     model.FStatusId = statusId;
+                    model.FOrgunitId = orgunitId;
                     sendOrderService.addSendOrder(model);
                 }
                 else
@@ -141,6 +143,7 @@ namespace LanleRel.Controllers
                     model.FApproverId = account.FId;
                     model.FRemark = FRemark;
                     model.FStatusId = statusId;
+                    model.FOrgunitId = orgunitId;
                     sendOrderService.updateSendOrder(model);
                 }
                 bResult = true;
@@ -162,7 +165,7 @@ namespace LanleRel.Controllers
 
             if (!FStartDate.Equals("") || !FEndDate.Equals("") || !FCustomerName.Equals("") || !FOrderNumber.Equals(""))
             {
-                string custId = customerService.getCustomerByFName(FCustomerName).FId;
+                string custId = FCustomerName.Equals("") ? "" : customerService.getCustomerByFName(FCustomerName).FId;
                 modelList = sendOrderService.getSendOrderList( FStartDate, FEndDate, custId, FOrderNumber);
             }
             else
@@ -256,8 +259,8 @@ namespace LanleRel.Controllers
                 viewModel.FApproverId = model.FApproverId;
                 viewModel.FApprover = account.FAccount;
                 viewModel.FRemark = model.FRemark;
-                viewModel.FStatusId = model.BdCategory == null ? "" : model.BdCategory.FName;
-                viewModel.FStatus = modifier;
+                viewModel.FStatusId = model.FStatusId;
+                viewModel.FStatus = model.BdCategory == null ? "" : model.BdCategory.FName;
                 modelViewList.Add(viewModel);
             }
             return new AjaxStoreResult(modelViewList, modelViewList.Count);

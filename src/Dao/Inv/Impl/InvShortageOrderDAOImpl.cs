@@ -75,7 +75,7 @@ namespace LanleRel.Dao.Inv.Impl
 
                 if (filters["FStatusIdParam"] != null && !filters["FStatusIdParam"].ToString().Equals(""))
                 {
-                    whereSb.Append("it.FStatusId=@FStatusIdParam and ");
+                    whereSb.Append("it.FStatus=@FStatusIdParam and ");
                     ObjectParameter param = new ObjectParameter("FStatusIdParam", filters["FStatusIdParam"].ToString());
                     parames.Add(param);
                 }

@@ -227,8 +227,9 @@ namespace LanleRel.Services.Inv.Impl
             sendOrder.FModifierId = currAccountFId;
             sendOrder.FRemark = sendOrderView.FRemark;
 
-            sendOrder.FStatusId = sendOrderView.FStatus;
+            sendOrder.FStatusId = sendOrderView.FStatusId;
             sendOrder.FCustomerId = sendOrderView.FCustomerId;
+            sendOrder.FOrgunitId = new Bd.Impl.BdOrgunitServiceImpl().findOrgunitId(ConstData.ORGUNIT_NAME_LC);
             if (sendOrderView.FDetails != null)
             {
                 foreach (InvSendOrderDetailView detailView in sendOrderView.FDetails)
