@@ -10,27 +10,15 @@ using Xunit;
 
 namespace LanleRel.Tests
 {
-    public class ReceiveOrderControllerTests : TestSite
+    public class ReceiveOrderControllerTests : OrderSite
     {
-        public ReceiveOrderControllerTests()
-        {
-            LogOn();
-        }
-
         // The site makes a new controller, with new services and contexts, for every request.
         private ReceiveOrderController controller { get { return Open(new ReceiveOrderController()); } }
-        private ProductController products { get { return Open(new ProductController()); } }
 
-        private LCProductInfo Product(string number)
+        private static string AddProduct(string number, int qty)
         {
-            return ((List<LCProductInfo>)products.ProductListPaging(number, null, null, null, 0, 10).Data).Single(p => p.ProductNumber == number);
-        }
-
-        private string AddProduct(string number, int qty)
-        {
-            string model = ((List<ProductModelType>)products.GetModelTypes().Data).First().FId;
-            Assert.True(products.SaveOrUpadteProduct(null, number, "产品" + number, model, null, qty.ToString(), "10", "8", "9").Success);
-            return Product(number).ProductId;
+            Product(number, qty, "10");
+            return ProductMsg(number)["FId"];
         }
 
         private AjaxResult Save(string fId, string billDate, params InvReceiveOrderDetailView[] lines)
@@ -100,14 +88,14 @@ namespace LanleRel.Tests
             Assert.Equal(ConstNoteMessage.RECEIVE_ORDER_UNAPPROVE_ERROR, controller.UnApproveReceiveOrder(fId).ErrorMessage);
 
             Assert.Null(controller.ApproveReceiveOrder(fId).ErrorMessage);
-            Assert.Equal(5, Product("P-A").ProductQty);
+            Assert.Equal("5", ProductMsg("P-A")["FProductInventoryQty"]);
             Assert.Equal(fId, List(null, null, null, StatusId("Approve")).Single().FId);
             Assert.Equal(ConstNoteMessage.RECEIVE_ORDER_APPROVE_ERROR, controller.ApproveReceiveOrder(fId).ErrorMessage);
             Assert.Equal(ConstNoteMessage.RECEIVE_ORDER_MODIFY_ERROR, Save(fId, "2026-05-03").ErrorMessage);
             Assert.Equal(ConstNoteMessage.RECEIVE_ORDER_DELETE_ERROR, controller.DeleteReceiveOrder(fId).ErrorMessage);
 
             Assert.Null(controller.UnApproveReceiveOrder(fId).ErrorMessage);
-            Assert.Equal(2, Product("P-A").ProductQty);
+            Assert.Equal("2", ProductMsg("P-A")["FProductInventoryQty"]);
             Assert.Equal(StatusId("Save"), ((List<InvReceiveOrderView>)controller.GetReceiveOrderMsgByFId(fId).Data).Single().FStatus);
 
             Assert.Null(controller.DeleteReceiveOrder(fId).ErrorMessage);
