@@ -76,13 +76,8 @@ namespace LanleRel.Tests
         /// </summary>
         protected static HSSFWorkbook Export(Controller controller, Action export, out string disposition)
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "LanleRel.slnx")))
-            {
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            }
             Response response = new Response();
-            controller.ControllerContext = new ControllerContext(new Context(HttpContext.Current, Path.Combine(root, "src") + "/", response), new RouteData(), controller);
+            controller.ControllerContext = new ControllerContext(new Context(HttpContext.Current, Path.Combine(RepositoryRoot(), "src") + "/", response), new RouteData(), controller);
             export();
             disposition = response.Disposition;
             return new HSSFWorkbook(new MemoryStream(response.Body.ToArray()));

@@ -46,19 +46,27 @@ namespace LanleRel.Tests
                 new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
         }
 
-        private static string CreateTemplate()
+        /// <summary>
+        /// The repository folder: the first folder above the test's bin that holds LanleRel.slnx.
+        /// </summary>
+        protected static string RepositoryRoot()
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "LanleRel.slnx")))
             {
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             }
+            return root;
+        }
+
+        private static string CreateTemplate()
+        {
             string db = Path.Combine(Path.GetTempPath(), "LanleRel.Tests", "template-" + Guid.NewGuid() + ".db");
             Directory.CreateDirectory(Path.GetDirectoryName(db));
             using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + db))
             {
                 connection.Open();
-                using (SQLiteCommand command = new SQLiteCommand(File.ReadAllText(Path.Combine(root, "src", "App_Data", "LanleRel.sql")), connection))
+                using (SQLiteCommand command = new SQLiteCommand(File.ReadAllText(Path.Combine(RepositoryRoot(), "src", "App_Data", "LanleRel.sql")), connection))
                 {
                     command.ExecuteNonQuery();
                 }
