@@ -19,8 +19,9 @@
   <script>
     // On error LogOn answers {errorMessage}; on success it redirects to Home/Index (the XHR follows it).
     App.$("logon").onsubmit = function () {
-      App.call("Account/LogOn", this, function (j) {
+      App.call("Account/LogOn", this, function (j, x) {
         if (j && j.errorMessage) App.msg(j);
+        else if (x.status != 200) App.msg({ errorMessage: "服务器出错 (" + x.status + "): Account/LogOn" });
         else location.href = "<%= Url.Action("Index", "Home") %>";
       }, true);
       return false;

@@ -124,7 +124,7 @@
       App.call("SendOrder/getOrder", { FId: fid }, function (j) {
         var r = App.fill(head, j);
         if (!r) App.msg({ errorMessage: "送货单不存在" });
-        App.$("status").textContent = !r ? "" : r.FStatusId == "Approve" ? "状态：已确认（不能修改）" : "状态：" + (r.FStatusId == "Save" ? "保存" : r.FStatusId || "");
+        App.$("status").textContent = !r ? "" : r.FStatus == "Approve" ? "状态：已确认（不能修改）" : "状态：" + (r.FStatus == "Save" ? "保存" : r.FStatus || "");
       });
       App.call("SendOrder/getOrderDetailListNew", { FParentId: fid }, function (j) {
         lines.innerHTML = "";

@@ -59,7 +59,7 @@
       App.call("SendOrder/getOrder", { FId: fid }, function (j) {
         var r = App.rows(j)[0] || {}, h = "";
         App.$("dNumber").textContent = r.FNumber || "";
-        [["FCustomer", "客户"], ["FBillDate", "单据日期"], ["FStatusId", "状态"], ["FCreateTime", "制单时间"], ["FModifyTime", "修改时间"], ["FRemark", "备注"]]
+        [["FCustomer", "客户"], ["FBillDate", "单据日期"], ["FStatus", "状态"], ["FCreateTime", "制单时间"], ["FModifyTime", "修改时间"], ["FRemark", "备注"]]
           .forEach(function (c) { h += "<tr><td>" + c[1] + "：</td><td>" + App.esc(statusText[r[c[0]]] || r[c[0]]) + "</td></tr>"; });
         App.$("dHead").innerHTML = h;
       });
