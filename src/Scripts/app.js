@@ -27,7 +27,7 @@ var App = (function () {
     return p;
   }
   // (a) POST the fields as application/x-www-form-urlencoded and parse the JSON answer.
-  // cb(json, xhr); when the answer is not JSON, cb is only called if raw is true (json = null).
+  // cb(json, xhr); when the answer is not JSON, cb is only called if raw is true and it is 200 (json = null).
   function call(action, params, cb, raw) {
     var p = fields(params), body = [];
     for (var k in p) body.push(encodeURIComponent(k) + "=" + encodeURIComponent(p[k] == null ? "" : p[k]));
@@ -37,7 +37,7 @@ var App = (function () {
     x.onload = function () {
       var j = null;
       try { j = JSON.parse(x.responseText); } catch (e) { }
-      if (j === null && !raw) return msg({ errorMessage: "服务器出错 (" + x.status + "): " + action });
+      if (j === null && (!raw || x.status != 200)) return msg({ errorMessage: "服务器出错 (" + x.status + "): " + action });
       if (cb) cb(j, x);
     };
     x.onerror = function () { msg({ errorMessage: "网络错误: " + action }); };

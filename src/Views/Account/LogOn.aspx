@@ -19,9 +19,8 @@
   <script>
     // On error LogOn answers {errorMessage}; on success it redirects to Home/Index (the XHR follows it).
     App.$("logon").onsubmit = function () {
-      App.call("Account/LogOn", this, function (j, x) {
+      App.call("Account/LogOn", this, function (j) {
         if (j && j.errorMessage) App.msg(j);
-        else if (x.status != 200) App.msg({ errorMessage: "服务器出错 (" + x.status + "): Account/LogOn" });
         else location.href = "<%= Url.Action("Index", "Home") %>";
       }, true);
       return false;
