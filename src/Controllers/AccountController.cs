@@ -91,7 +91,6 @@ namespace LanleRel.Controllers
                 BdAccountView accountView = new BdAccountView();
                 accountView.FId = bdAccount.FId;
                 accountView.FAccount = bdAccount.FAccount;
-                accountView.FPassword = bdAccount.FPassword;
                 accountView.FRoleId = bdAccount.BdRole == null ? "" : bdAccount.BdRole.FName;
                 accountView.FStatusId = bdAccount.BdCategory == null ? "" : bdAccount.BdCategory.FName;
                 showList.Add(accountView);

@@ -58,9 +58,9 @@ namespace LanleRel.Controllers
 
         public ActionResult GetProdCategoryById(string fId)
         {
-            if (fId!=null)
+            BdCategory bdCategory = fId == null ? null : categoryService.findModelCategoryById(fId);
+            if (bdCategory != null)
             {
-                BdCategory bdCategory = categoryService.findModelCategoryById(fId);
                 List<BdCategoryView> bdCategoryViews=new List<BdCategoryView>();
 
                 BdCategoryView bdCategoryView = new BdCategoryView();

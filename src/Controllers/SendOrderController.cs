@@ -163,9 +163,9 @@ namespace LanleRel.Controllers
         {
             List<InvSendOrder> modelList = null;
 
-            if (!FStartDate.Equals("") || !FEndDate.Equals("") || !FCustomerName.Equals("") || !FOrderNumber.Equals(""))
+            if (!string.IsNullOrEmpty(FStartDate) || !string.IsNullOrEmpty(FEndDate) || !string.IsNullOrEmpty(FCustomerName) || !string.IsNullOrEmpty(FOrderNumber))
             {
-                string custId = FCustomerName.Equals("") ? "" : customerService.getCustomerByFName(FCustomerName).FId;
+                string custId = string.IsNullOrEmpty(FCustomerName) ? "" : customerService.getCustomerByFName(FCustomerName).FId;
                 modelList = sendOrderService.getSendOrderList( FStartDate, FEndDate, custId, FOrderNumber);
             }
             else
@@ -251,13 +251,13 @@ namespace LanleRel.Controllers
                 viewModel.FBillDate = model.FBillDate.ToShortDateString();
                 viewModel.FCreateTime = model.FCreateTime.ToString();
                 viewModel.FCreatorId = model.FCreatorId;
-                viewModel.FCreator = account.FAccount;
+                viewModel.FCreator = model.BdAccount1 == null ? "" : model.BdAccount1.FAccount;
                 viewModel.FModifyTime = model.FModifyTime.ToString();
                 viewModel.FModifierId = model.FModifierId;
-                viewModel.FModifier = account.FAccount;
+                viewModel.FModifier = model.BdAccount2 == null ? "" : model.BdAccount2.FAccount;
                 viewModel.FApproveTime = model.FApproveTime.ToString();
                 viewModel.FApproverId = model.FApproverId;
-                viewModel.FApprover = account.FAccount;
+                viewModel.FApprover = model.BdAccount == null ? "" : model.BdAccount.FAccount;
                 viewModel.FRemark = model.FRemark;
                 viewModel.FStatusId = model.FStatusId;
                 viewModel.FStatus = model.BdCategory == null ? "" : model.BdCategory.FName;
@@ -300,6 +300,10 @@ namespace LanleRel.Controllers
                 {
                     InvSendOrder model = sendOrderService.getSendOrderByFId(FId);
                     sendOrderService.delSendOrder(model);
+                }
+                else
+                {
+                    result.ErrorMessage = ConstNoteMessage.DELETE_FAILURE;
                 }
             }
             catch (Exception ex)

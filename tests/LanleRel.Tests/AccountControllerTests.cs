@@ -80,6 +80,7 @@ namespace LanleRel.Tests
             BdAccountView listed = List("clerk", role, normal).Single();
             Assert.Equal("clerk", listed.FAccount);
             Assert.Equal("正常", listed.FStatusId);
+            Assert.Null(listed.FPassword);
 
             BdAccountView opened = ((List<BdAccountView>)((AjaxStoreResult)controller.GetAccountMsgByFId(listed.FId)).Data).Single();
             Assert.Equal(normal, opened.FStatusId);

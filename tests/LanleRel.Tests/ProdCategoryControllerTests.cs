@@ -76,6 +76,10 @@ namespace LanleRel.Tests
             Assert.Empty(List("加厚型"));
             Assert.Equal(ConstData.CATEGORY_STATUS_NO, new BdCategoryDaoImpl().getCategoryByFId(fId).FStatus);
             Assert.Equal("该记录在数据库中不存在，无法删除", ((AjaxResult)controller.DeleteCategory(fId)).ErrorMessage);
+
+            // The deleted spec's name is free again: a new spec takes it and can be edited.
+            Assert.True(((AjaxFormResult)controller.SaveProdCategory(null, "加厚型", "新板")).Success);
+            Assert.True(((AjaxFormResult)controller.SaveProdCategory(List("加厚型").Single().FID, "加厚型", "新板2")).Success);
         }
     }
 }

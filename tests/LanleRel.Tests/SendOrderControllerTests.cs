@@ -67,6 +67,11 @@ namespace LanleRel.Tests
             InvSendOrderDetailView one = ((List<InvSendOrderDetailView>)Open(new SendOrderController()).getOrderDetail(kept.FId).Data).Single();
             Assert.Equal("产品P02", one.FProductName);
             Assert.Equal(20m, one.FAmount);
+
+            // Opened with no account logged on, the order names its own creator and modifier.
+            System.Web.HttpContext.Current.Session.Remove("user");
+            order = Order(saved[0]);
+            Assert.Equal(ADMIN + ":" + ADMIN + ":", order.FCreator + ":" + order.FModifier + ":" + order.FApprover);
         }
 
         [Fact]
@@ -108,6 +113,7 @@ namespace LanleRel.Tests
             Assert.Equal(new[] { b.FId }, List("2024-06-01", "", "", ""));
             Assert.Equal(new[] { b.FId }, List("", "", "客户乙", ""));
             Assert.Equal(new[] { b.FId }, List("", "", "", "DO-B"));
+            Assert.Equal(new[] { b.FId }, List(null, null, null, "DO-B"));
             Assert.Equal(new[] { a }, List("2024-05-01", "2024-05-31", "客户甲", Order(a).FNumber));
             Assert.Empty(List("2024-06-01", "", "客户甲", ""));
         }
@@ -136,10 +142,10 @@ namespace LanleRel.Tests
         }
 
         [Fact]
-        public void DelOrder_KeepsAnOrderWithLines_AndDeletesItOnceItsLinesAreDeleted()
+        public void DelOrder_RefusesAnOrderWithLines_AndDeletesItOnceItsLinesAreDeleted()
         {
             string fId = NewOrder(customer, "2024-05-06", Line("P01", 1));
-            Assert.Null(controller.delOrder(fId).ErrorMessage);
+            Assert.Equal(ConstNoteMessage.DELETE_FAILURE, controller.delOrder(fId).ErrorMessage);
             Assert.Single(List("", "", "", ""));
 
             Assert.Null(controller.delOrderDetail(Lines(fId).Single().FId).ErrorMessage);
@@ -152,6 +158,7 @@ namespace LanleRel.Tests
         public void Lists_GiveStatusesCustomersPriceTypesAndProductsAtAPriceType()
         {
             Assert.Equal(new[] { "Save", "Approve" }, ((List<BdCategoryView>)controller.getSendOrderStatusList().Data).Select(c => c.FName));
+            Assert.Null(new LanleRel.Services.Bd.Impl.BdCategoryServiceImpl().GetCategoryByFNumberAndFType("None", ConstData.CATEGORY_SEND_ORDER_STATUS));
             Assert.Equal("客户甲", ((List<BdCustomerView>)controller.getCustomerList().Data).Single().FName);
             BdCategoryView retail = ((List<BdCategoryView>)controller.getProductPriceType().Data).Single(c => c.FName == ConstData.CATEGORY_PROD_PRICE_LC_TYPE1);
             Assert.Equal(new[] { "P01:1.5", "P02:4" }, ((List<ProductInfo>)controller.getProductList(retail.FID).Data)

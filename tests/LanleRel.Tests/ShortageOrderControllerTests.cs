@@ -1,7 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using Ext.Net.MVC;
+using LanleRel.Comm;
 using LanleRel.Controllers;
+using LanleRel.Dao.Inv.Impl;
+using LanleRel.Models;
 using LanleRel.Models.Bd;
 using LanleRel.Models.Inv;
 using NPOI.SS.UserModel;
@@ -84,6 +87,32 @@ namespace LanleRel.Tests
             Assert.True(all.Success, all.ExtraParams["msg"]);
             Assert.Equal("Invalid", Of("客户甲").FStatus);
             Assert.Equal("Valid", Of("客户乙").FStatus);
+
+            // With no settled status for the order's organisation a full return is refused, and a
+            // later save of the same context writes none of it.
+            using (LanleRelEntities db = new LanleRelEntities())
+            {
+                db.BdCategory.First(c => c.FType == ConstData.CATEGORY_INV_SHORTAGE_STATUS_TYPE && c.FName == ConstData.CATEGORY_INV_SHORTAGE_STATUS_INVALID).FName = "gone";
+                db.SaveChanges();
+            }
+            InvShortageOrderView other = Of("客户乙");
+            InvShortageOrderDAOImpl dao = new InvShortageOrderDAOImpl();
+            Assert.False(dao.UpdateShortageOrderDetail(Line(other).FId, other.FId, "50", null).result);
+            dao.Save();
+            Assert.Equal("", Line(other).FReturnNumber);
+        }
+
+        [Fact]
+        public void ShortageOrderDetailListPaging_ListsEveryLine_AlsoOneWithoutAnOrder()
+        {
+            using (LanleRelEntities db = new LanleRelEntities())
+            {
+                db.InvShortageOrderDetail.AddObject(new InvShortageOrderDetail { FId = "loose", FProductId = ProductMsg("P01")["FId"], FNumber = 1 });
+                db.SaveChanges();
+            }
+            List<InvShortageOrderDetailView> lines = (List<InvShortageOrderDetailView>)((AjaxStoreResult)Open(new ShortageOrderController()).ShortageOrderDetailListPaging(0, 10, null)).Data;
+            Assert.Equal(3, lines.Count);
+            Assert.Null(lines.Single(l => l.FId == "loose").FStatus);
         }
 
         [Fact]

@@ -17,6 +17,7 @@ namespace LanleRel.Comm.Utils
         {
             MD5 md5 = new MD5CryptoServiceProvider();
             byte[] result = md5.ComputeHash(Encoding.Default.GetBytes(strText));
+            md5.Clear();
             return Encoding.Default.GetString(result);
         }
 

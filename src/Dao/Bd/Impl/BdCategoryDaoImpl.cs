@@ -232,12 +232,10 @@ namespace LanleRel.Dao.Bd.Impl
 
                 }
 
-                // Unlike the create path, this duplicate check ignores status, so an inactive
-                // category with the same name and company also counts. Only the first match is
-                // compared to this record, so if several share the name, the outcome depends on
-                // which one comes first.
+                // As on the create path, only active categories of the same company count, so an
+                // inactive category with the same name does not block the update.
                 List<BdCategory> sameCategoryList = (
-                            from cate in dbEntities.BdCategory where cate.FName.Equals(category.FName) && cate.FOrgunitId.Equals(category.FOrgunitId) select cate
+                            from cate in dbEntities.BdCategory where cate.FName.Equals(category.FName) && cate.FOrgunitId.Equals(category.FOrgunitId) && cate.FStatus.Equals(ConstData.CATEGORY_STATUS_YES) select cate
                             ).ToList();
                 if (sameCategoryList.Count > 0)
                 {

@@ -173,6 +173,7 @@ namespace LanleRel.Dao.Inv.Impl
             var statusCategory = iBdCategoryDao.getCategoryByFId(statusID);
             if (null == statusCategory)
             {
+                dbEntities.Refresh(RefreshMode.StoreWins, shortageOrder);
                 return new DAOResult<string>(false, "该状态Id不存在，无法修改状态。", null);
             }
             // Stamps the modifier, the time and the status together in the same SaveChanges.
@@ -307,6 +308,7 @@ namespace LanleRel.Dao.Inv.Impl
                     var lstStatusCategory = statusCate.ToList();
                     if (lstStatusCategory.Count <= 0)
                     {
+                        dbEntities.Refresh(RefreshMode.StoreWins, sOrderDetail);
                         return new DAOResult<string>(false, "缺货单状态信息，无法修改。", null);
                     }
                     statusId = lstStatusCategory.First().FId;

@@ -101,7 +101,7 @@ namespace LanleRel.Services.Bd.Impl
                     ConstData.CATEGORY_STATUS_YES, true, 0, 1, out totalCount);
                 if (categoryDAOResult.result)
                 {
-                    return categoryDAOResult.resultSet.First();
+                    return categoryDAOResult.resultSet.FirstOrDefault();
                 }
                 else
                 {
@@ -209,7 +209,7 @@ namespace LanleRel.Services.Bd.Impl
                     null, true, 0, 1, out totalCount);
             if (categoryDAOResult.result)
             {
-                modelEntity = categoryDAOResult.resultSet.First();
+                modelEntity = categoryDAOResult.resultSet.FirstOrDefault();
             }
             return modelEntity;
         }

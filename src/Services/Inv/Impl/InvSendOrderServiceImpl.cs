@@ -195,7 +195,7 @@ namespace LanleRel.Services.Inv.Impl
 
                 workBook.Write(ms);
 
-                response.AddHeader("Content-Disposition", string.Format("attachment; filename=SendOrder_" + sendOrder.FNumber + ".xls", new object[0]));
+                response.AddHeader("Content-Disposition", string.Format("attachment; filename=SendOrder_{0}.xls", sendOrder.FNumber));
                 response.BinaryWrite(ms.ToArray());
 
 

@@ -65,8 +65,8 @@ namespace LanleRel.Services.Inv.Impl
         }
 
         /// <summary>
-        /// Missing product or parent leaves those view fields unset, yet the status lookup below
-        /// reads the parent again without a check.
+        /// Missing product or parent leaves those view fields unset, the status too when the
+        /// parent is missing.
         /// </summary>
         public List<InvShortageOrderDetailView> QueryInvShortageOrderDetailPaggingByParam(PagingParams paggingParams, out int totalCount)
         {
@@ -98,7 +98,7 @@ namespace LanleRel.Services.Inv.Impl
                 invShortageOrderDetailView.FRemark = invShortageOrderDetail.FRemark;
                 invShortageOrderDetailView.FShortageNumber = invShortageOrderDetail.FNumber.ToString();
                 invShortageOrderDetailView.FReturnNumber = invShortageOrderDetail.FReturnNumber.ToString();
-                BdCategory statusCategory = invShortageOrderDetail.InvShortageOrder.BdCategory;
+                BdCategory statusCategory = shortageOrder == null ? null : shortageOrder.BdCategory;
                 if ( statusCategory != null)
                 {
                     invShortageOrderDetailView.FStatus = statusCategory.FName;
