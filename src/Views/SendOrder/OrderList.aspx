@@ -73,12 +73,8 @@
       if (!confirm("确定删除送货单 " + r.FNumber + " ?")) return;
       App.call("SendOrder/delOrder", { FId: r.FId }, function (j) {
         if (!App.msg(j, "删除成功!")) return;
-        // delOrder only deletes an order that has no lines left
-        App.call("SendOrder/getOrderDetailList", { FParentId: r.FId }, function (d) {
-          if (App.rows(d).length) App.msg({ errorMessage: "该送货单还有明细，请先删除明细。" });
-          else if (current == r.FId) App.$("detail").style.display = "none";
-          list.load();
-        });
+        if (current == r.FId) App.$("detail").style.display = "none";
+        list.load();
       });
     }
     function delLine(r) {
