@@ -1,6 +1,8 @@
 namespace LanleRel.Comm
 {
     ///<summary>ConstNoteMessage
+    /// Messages are public static fields, not const, so any code can reassign them at runtime and
+    /// change the text for every later user.
     ///</summary>
     public class ConstNoteMessage
     {

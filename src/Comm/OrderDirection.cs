@@ -9,8 +9,7 @@ namespace LanleRel.Comm
         {
             // Only "desc" after trimming and lowering maps to DESC; any other text maps to ASC. A
             // null dir throws.
-            Direction d = (dir.ToLower().Trim() == "desc" ? Direction.DESC : Direction.ASC);
-            return d;
+            return dir.ToLower().Trim() == "desc" ? Direction.DESC : Direction.ASC;
         }
     }
 }

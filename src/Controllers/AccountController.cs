@@ -173,14 +173,14 @@ namespace LanleRel.Controllers
             BdAccount bdAccount = accountService.GetAccountByFId(FId);
             if (bdAccount != null)
             {
-                BdAccountView orderView = new BdAccountView();
-                orderView.FId = bdAccount.FId;
-                orderView.FAccount = bdAccount.FAccount;
-                orderView.FPassword = bdAccount.FPassword;
-                orderView.FRePassword = bdAccount.FPassword;
-                orderView.FRoleId = bdAccount.FRoleId;
-                orderView.FStatusId = bdAccount.FStatusId;
-                bdAccountView.Add(orderView);
+                BdAccountView accountView = new BdAccountView();
+                accountView.FId = bdAccount.FId;
+                accountView.FAccount = bdAccount.FAccount;
+                accountView.FPassword = bdAccount.FPassword;
+                accountView.FRePassword = bdAccount.FPassword;
+                accountView.FRoleId = bdAccount.FRoleId;
+                accountView.FStatusId = bdAccount.FStatusId;
+                bdAccountView.Add(accountView);
             }
             Ext.Net.MVC.AjaxStoreResult aj = new Ext.Net.MVC.AjaxStoreResult(bdAccountView, bdAccountView.Count);
             return aj;

@@ -13,17 +13,17 @@ namespace LanleRel.Controllers
 {
     public class CustomerController : Controller
     {
-        private IBdCustomerService bd = new BdCustomerServiceImpl();
+        private IBdCustomerService customerServiceValue = new BdCustomerServiceImpl();
 
         private IBdCustomerService customerService
         {
             get
             {
-                return bd;
+                return customerServiceValue;
             }
             set
             {
-                bd = value;
+                customerServiceValue = value;
             }
         }
         public ActionResult CustomerIndex()

@@ -14,17 +14,17 @@ namespace LanleRel.Controllers
 {
     public class ProdCategoryController : Controller
     {
-        private IBdCategoryService bc = new BdCategoryServiceImpl();
+        private IBdCategoryService categoryServiceValue = new BdCategoryServiceImpl();
 
         private IBdCategoryService categoryService
         {
             get
             {
-                return bc;
+                return categoryServiceValue;
             }
             set
             {
-                bc = value;
+                categoryServiceValue = value;
             }
         }
 
@@ -36,23 +36,23 @@ namespace LanleRel.Controllers
         public ActionResult ProdCategoryListPaging(string fName, string fRemark, int start, int limit)
         {
             int total = 0;
-            List<BdCategory> orgList = categoryService.findModelCategories(fName, fRemark, start, limit, out total);
+            List<BdCategory> categoryList = categoryService.findModelCategories(fName, fRemark, start, limit, out total);
 
-            List<BdCategoryView> tmpOrgList = new List<BdCategoryView>();
+            List<BdCategoryView> categoryViewList = new List<BdCategoryView>();
             BdCategoryView tmp;
             
-            foreach (var tmpProd in orgList)
+            foreach (var category in categoryList)
             {
                 tmp = new BdCategoryView();
-                tmp.FID = tmpProd.FId;
-                tmp.FName = tmpProd.FName;
-                tmp.FReMark = tmpProd.FRemark;
-                tmpOrgList.Add(tmp);
+                tmp.FID = category.FId;
+                tmp.FName = category.FName;
+                tmp.FReMark = category.FRemark;
+                categoryViewList.Add(tmp);
 
             }
 
             
-            return new Ext.Net.MVC.AjaxStoreResult(tmpOrgList, total);
+            return new Ext.Net.MVC.AjaxStoreResult(categoryViewList, total);
         }
 
 

@@ -55,18 +55,18 @@ namespace LanleRel.Controllers
             // list itself holds at most limit rows.
             List<InvReceiveOrder> receiveOrderList = receiveOrderService.QueryReceiveOrderPaggingByParam(paggingParams, out totalCount);
             List<InvReceiveOrderView> receiveOrderViewList = new List<InvReceiveOrderView>();
-            foreach (InvReceiveOrder demo in receiveOrderList)
+            foreach (InvReceiveOrder receiveOrder in receiveOrderList)
             {
                 InvReceiveOrderView view = new InvReceiveOrderView();
-                view.FId = demo.FId;
-                view.FNumber = demo.FNumber;
-                view.FBillDate = DateUtils.FormatDate(demo.FBillDate, "yyyy-MM-dd");
-                view.FCreateTime = demo.FCreateTime.ToString();
+                view.FId = receiveOrder.FId;
+                view.FNumber = receiveOrder.FNumber;
+                view.FBillDate = DateUtils.FormatDate(receiveOrder.FBillDate, "yyyy-MM-dd");
+                view.FCreateTime = receiveOrder.FCreateTime.ToString();
                 // A missing creator account shows as an empty string instead of throwing.
-                view.FCreatorId = demo.BdAccount1 == null ? "" : demo.BdAccount1.FAccount;
+                view.FCreatorId = receiveOrder.BdAccount1 == null ? "" : receiveOrder.BdAccount1.FAccount;
                 // Unlike the creator, the status is read without a null check, so an order with no
                 // loaded status category throws here.
-                view.FStatus = demo.BdCategory.FName;
+                view.FStatus = receiveOrder.BdCategory.FName;
                 receiveOrderViewList.Add(view);
             }
             Ext.Net.MVC.AjaxStoreResult resultData = new Ext.Net.MVC.AjaxStoreResult(receiveOrderViewList, totalCount);

@@ -439,15 +439,15 @@ namespace LanleRel.Controllers
                 //审核销售订单
                 //如果销货数量超过库存数量则仍然可以审核通过
                 //不过要记录下已经库存不足的物料编号
-                string tips = "";
-                sendOrderService.ApproveSendOrder(FId, currFId, out tips);
-                if (tips.Equals(""))
+                string shortageOrderNumber = "";
+                sendOrderService.ApproveSendOrder(FId, currFId, out shortageOrderNumber);
+                if (shortageOrderNumber.Equals(""))
                 {
                     result.Result = ConstNoteMessage.SEND_ORDER_APPROVE_SUCCESS;
                 }
                 else
                 {
-                    result.Result = ConstNoteMessage.SEND_ORDER_APPROVE_SUCCESS2 + tips + " " + ConstNoteMessage.SEND_ORDER_APPROVE_SUCCESS;
+                    result.Result = ConstNoteMessage.SEND_ORDER_APPROVE_SUCCESS2 + shortageOrderNumber + " " + ConstNoteMessage.SEND_ORDER_APPROVE_SUCCESS;
                 }
             }
             catch (Exception e)

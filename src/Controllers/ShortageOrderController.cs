@@ -63,8 +63,8 @@ namespace LanleRel.Controllers
             }
             allParams.Add("FStatusIdParam", FStatusIdValue);
             allParams.Add("FProductIdParam", FProductId);
-            // Results are sorted descending on the default column, with start and limit coming
-            // from the grid's paging request.
+            // The shortage order query orders by FModifyTime itself, so the direction given here
+            // is not read; start and limit come from the grid's paging request.
             PagingParams pagingParams = new PagingParams(null, OrderDirection.ToDirection("desc"), start, limit, allParams);
             List<InvShortageOrderView> orders = shortageOrderService.QueryInvShortageOrderPaggingByParam(pagingParams, out totalCount);
 
@@ -84,11 +84,11 @@ namespace LanleRel.Controllers
                 view.FID = category.FId;
                 // Maps stored status names to display labels: Valid means still owed, Invalid
                 // means already written off, and anything else is shown as unknown.
-                if (category.FName == "Valid")
+                if (category.FName == ConstData.CATEGORY_INV_SHORTAGE_STATUS_VALID)
                 {
                     view.FName = "欠货";
                 }
-                else if (category.FName == "Invalid")
+                else if (category.FName == ConstData.CATEGORY_INV_SHORTAGE_STATUS_INVALID)
                 {
                     view.FName = "已核销";
                 }
