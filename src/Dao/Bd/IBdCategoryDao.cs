@@ -7,7 +7,7 @@ namespace LanleRel.Dao.Bd
     /// <summary>
     /// Internal to the assembly. Nearly every parameter is a string, so arguments passed in the
     /// wrong order still compile and just filter on the wrong field. Follow the signature order
-    /// rather than the param tags: fOrgunited comes second, right after fId, and has no tag.
+    /// rather than the param tags: fOrgunitId comes second, right after fId, and has no tag.
     /// findBdCategories takes fType as an argument, while the find methods for model, unit, status
     /// and price types each take a fixed kind. The status and price finders have no fStatus
     /// argument. Every find method pages with start and limit, wraps the rows in DAOResult, and
@@ -30,7 +30,7 @@ namespace LanleRel.Dao.Bd
         /// <param name="start">起始页数</param>
         /// <param name="limit">限制记录数量</param>
         /// <returns>结果封装类</returns>
-        DAOResult<BdCategory> findBdCategories(string fId, string fOrgunited, string fType, string fName, string fNumber, string fRemark, string fStatus, bool isDesc, int start, int limit, out int totalCount);
+        DAOResult<BdCategory> findBdCategories(string fId, string fOrgunitId, string fType, string fName, string fNumber, string fRemark, string fStatus, bool isDesc, int start, int limit, out int totalCount);
         /// <summary>
         /// 查询产品型号
         /// </summary>
@@ -42,7 +42,7 @@ namespace LanleRel.Dao.Bd
         /// <param name="start">起始页数</param>
         /// <param name="limit">限制记录数量</param>
         /// <returns>结果封装类</returns>
-        DAOResult<BdCategory> findProdModelTypes(string fId, string fOrgunited, string fName, string fNumber, string fRemark, string fStatus, bool isDesc, int start, int limit, out int totalCount);
+        DAOResult<BdCategory> findProdModelTypes(string fId, string fOrgunitId, string fName, string fNumber, string fRemark, string fStatus, bool isDesc, int start, int limit, out int totalCount);
         /// <summary>
         /// 查询产品单位
         /// </summary>
@@ -54,7 +54,7 @@ namespace LanleRel.Dao.Bd
         /// <param name="start">起始页数</param>
         /// <param name="limit">限制记录数量</param>
         /// <returns>结果封装类</returns>
-        DAOResult<BdCategory> findProdUnitTypes(string fId, string fOrgunited, string fName, string fNumber, string fRemark, string fStatus, bool isDesc, int start, int limit, out int totalCount);
+        DAOResult<BdCategory> findProdUnitTypes(string fId, string fOrgunitId, string fName, string fNumber, string fRemark, string fStatus, bool isDesc, int start, int limit, out int totalCount);
         /// <summary>
         /// 查询产品状态
         /// </summary>
@@ -63,7 +63,7 @@ namespace LanleRel.Dao.Bd
         /// <param name="start">起始页数</param>
         /// <param name="limit">限制记录数量</param>
         /// <returns>结果封装类</returns>
-        DAOResult<BdCategory> findProdStatusTypes(string fId, string fOrgunited, string fName, string fNumber, string fRemark, bool isDesc, int start, int limit, out int totalCount);
+        DAOResult<BdCategory> findProdStatusTypes(string fId, string fOrgunitId, string fName, string fNumber, string fRemark, bool isDesc, int start, int limit, out int totalCount);
         /// <summary>
         /// 查询产品价格类型
         /// </summary>
@@ -75,7 +75,7 @@ namespace LanleRel.Dao.Bd
         /// <param name="start">起始页数</param>
         /// <param name="limit">限制记录数量</param>
         /// <returns>结果封装类</returns>
-        DAOResult<BdCategory> findProdPriceTypes(string fId, string fOrgunited, string fName, string fNumber, string fRemark, bool isDesc, int start, int limit, out int totalCount);
+        DAOResult<BdCategory> findProdPriceTypes(string fId, string fOrgunitId, string fName, string fNumber, string fRemark, bool isDesc, int start, int limit, out int totalCount);
         /// <summary>
         /// 保存/修改类别
         /// </summary>

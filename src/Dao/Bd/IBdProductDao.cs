@@ -9,7 +9,7 @@ namespace LanleRel.Dao.Bd
     /// Internal. getProducts and getProductInfos share the same thirteen parameters, differing only
     /// in row type, BdProduct or ProductInfo. The quantity range fFromQty to fEndQty arrives as
     /// text, not numbers. Most arguments are strings in a long run, so a swapped pair still
-    /// compiles. fOrgunited comes second and has no param tag. saveOrUpdateProductInfo takes the
+    /// compiles. fOrgunitId comes second and has no param tag. saveOrUpdateProductInfo takes the
     /// acting account id as its own argument. Lookup by FNumber returns ProductInfo, while lookup
     /// by FId returns BdProduct.
     /// </summary>
@@ -29,7 +29,7 @@ namespace LanleRel.Dao.Bd
         /// <param name="limit">记录长度</param>
         /// <param name="totalCount">总条数</param>
         /// <returns>返回集合</returns>
-        DAOResult<BdProduct> getProducts(string fId, string fOrgunited, string fNumber, string fName, string fModelId, string fUnitId, string fReMark, string fStatusId, string fFromQty, string fEndQty, int start, int limit, out int totalCount);
+        DAOResult<BdProduct> getProducts(string fId, string fOrgunitId, string fNumber, string fName, string fModelId, string fUnitId, string fReMark, string fStatusId, string fFromQty, string fEndQty, int start, int limit, out int totalCount);
         /// <summary>
         /// 获取所有LC产品信息
         /// </summary>
@@ -44,7 +44,7 @@ namespace LanleRel.Dao.Bd
         /// <param name="limit">记录长度</param>
         /// <param name="totalCount">总条数</param>
         /// <returns>返回集合</returns>
-        DAOResult<ProductInfo> getProductInfos(string fId, string fOrgunited, string fNumber, string fName, string fModelId, string fUnitId, string fReMark, string fStatusId, string fFromQty, string fEndQty, int start, int limit, out int totalCount);
+        DAOResult<ProductInfo> getProductInfos(string fId, string fOrgunitId, string fNumber, string fName, string fModelId, string fUnitId, string fReMark, string fStatusId, string fFromQty, string fEndQty, int start, int limit, out int totalCount);
         /// <summary>
         /// 保存/修改产品信息
         /// </summary>

@@ -13,6 +13,6 @@ namespace LanleRel.Dao.Bd
         /// 根据机构查询相关联的角色列表
         /// </summary>
         /// <returns>角色列表</returns>
-        List<BdRole> QueryRoleListByFOrgunit(string FOrgunit);
+        List<BdRole> QueryRoleListByFOrgunit(string FOrgunitId);
     }
 }

@@ -57,7 +57,7 @@ namespace LanleRel.Services.Bd
         /// <summary>
         /// Looks a product up by FNumber and returns ProductInfo, not the LCProductInfo used by
         /// getProductInfos and saveOrUpdateProductInfo. The list methods above take neither
-        /// fOrgunited nor fStatusId, so callers of this service cannot choose those two DAO
+        /// fOrgunitId nor fStatusId, so callers of this service cannot choose those two DAO
         /// filters. getProductInfos also drops the fFromQty and fEndQty range. Saving takes the
         /// account id separately and passes the new or updated FId back through Fid.
         /// </summary>

@@ -42,7 +42,7 @@ namespace LanleRel.Dao.Bd.Impl
             whereString.Append("1=1");
 
             StringBuilder orderString = new StringBuilder();
-            string sortField = Convert.ToString(paggingParams.Sort) ?? "";
+            string sortField = paggingParams.Sort ?? "";
             if (!Regex.IsMatch(sortField, "^[A-Za-z_][A-Za-z0-9_]*$"))
             {
                 sortField = "FId";
@@ -60,9 +60,9 @@ namespace LanleRel.Dao.Bd.Impl
 
             var query = dbEntities.BdAccount.Where(whereString.ToString(), objectParamArr).OrderBy(orderString.ToString());
             totalCount = query.Count();
-            List<BdAccount> objectSet = query.Skip(paggingParams.Start).Take(paggingParams.Limit).ToList();
+            List<BdAccount> accountList = query.Skip(paggingParams.Start).Take(paggingParams.Limit).ToList();
 
-            return objectSet;
+            return accountList;
         }
 
         public BdAccount GetAccountByFAccount(string account)

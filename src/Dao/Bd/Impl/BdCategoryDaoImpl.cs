@@ -15,7 +15,7 @@ namespace LanleRel.Dao.Bd.Impl
         /// <summary>
         /// 查询类别信息
         /// </summary>
-        /// <param name="fId">类型Id不能模糊查询</param>
+        /// <param name="fId">类型Id，模糊查询</param>
         /// <param name="fType">类别Type</param>
         /// <param name="fName">类别名称</param>
         /// <param name="fNumber">类别编码</param>
@@ -25,7 +25,7 @@ namespace LanleRel.Dao.Bd.Impl
         /// <param name="limit">每页显示数</param>
         /// <param name="totalCount">输出参数,总记录数</param>
         /// <returns></returns>
-        public DAOResult<BdCategory> findBdCategories(string fId, string fOrgunited, string fType, string fName, string fNumber, string fRemark, string fStatus, bool isDesc, int start, int limit, out int totalCount)
+        public DAOResult<BdCategory> findBdCategories(string fId, string fOrgunitId, string fType, string fName, string fNumber, string fRemark, string fStatus, bool isDesc, int start, int limit, out int totalCount)
         {
             // Starts from an always-true predicate so each non-empty filter can be ANDed on; with
             // every filter null or empty, all categories match.
@@ -38,9 +38,9 @@ namespace LanleRel.Dao.Bd.Impl
                 // records.
                 condition = condition.And<BdCategory>(cat => (cat.FId.Contains(fId)));
             }
-            if (fOrgunited != null && ConstData.EMPTY_STRING != fOrgunited)
+            if (fOrgunitId != null && ConstData.EMPTY_STRING != fOrgunitId)
             {
-                condition = condition.And<BdCategory>(cat => (cat.FOrgunitId.Contains(fOrgunited)));
+                condition = condition.And<BdCategory>(cat => (cat.FOrgunitId.Contains(fOrgunitId)));
             }
 
             if (fType != null && ConstData.EMPTY_STRING != fType)
@@ -89,7 +89,7 @@ namespace LanleRel.Dao.Bd.Impl
             return new DAOResult<BdCategory>(true, null, resultSet);
         }
 
-        public DAOResult<BdCategory> findProdModelTypes(string fId, string fOrgunited, string fName, string fNumber, string fRemark, string fStatus, bool isDesc, int start, int limit, out int totalCount)
+        public DAOResult<BdCategory> findProdModelTypes(string fId, string fOrgunitId, string fName, string fNumber, string fRemark, string fStatus, bool isDesc, int start, int limit, out int totalCount)
         {
             Expression<Func<BdCategory, bool>> condition = PredicateExtensions.True<BdCategory>();
 
@@ -98,9 +98,9 @@ namespace LanleRel.Dao.Bd.Impl
             {
                 condition = condition.And<BdCategory>(cat => (cat.FId.Contains(fId)));
             }
-            if (fOrgunited != null && ConstData.EMPTY_STRING != fOrgunited)
+            if (fOrgunitId != null && ConstData.EMPTY_STRING != fOrgunitId)
             {
-                condition = condition.And<BdCategory>(cat => (cat.FOrgunitId.Contains(fOrgunited)));
+                condition = condition.And<BdCategory>(cat => (cat.FOrgunitId.Contains(fOrgunitId)));
             }
 
             // This search is fixed to the product model type with an exact match, unlike the
@@ -143,23 +143,23 @@ namespace LanleRel.Dao.Bd.Impl
             return new DAOResult<BdCategory>(true, null, resultSet);
         }
 
-        public DAOResult<BdCategory> findProdUnitTypes(string fId, string fOrgunited, string fName, string fNumber, string fRemark, string fStatus, bool isDesc, int start, int limit, out int totalCount)
+        public DAOResult<BdCategory> findProdUnitTypes(string fId, string fOrgunitId, string fName, string fNumber, string fRemark, string fStatus, bool isDesc, int start, int limit, out int totalCount)
         {
             //条件筛选
-            return this.findBdCategories(fId, fOrgunited, ConstData.CATEGORY_PROD_UNIT_TYPE, fName, fNumber, fRemark, fStatus, isDesc, start, limit, out totalCount);
+            return this.findBdCategories(fId, fOrgunitId, ConstData.CATEGORY_PROD_UNIT_TYPE, fName, fNumber, fRemark, fStatus, isDesc, start, limit, out totalCount);
         }
 
-        public DAOResult<BdCategory> findProdStatusTypes(string fId, string fOrgunited, string fName, string fNumber, string fRemark, bool isDesc, int start, int limit, out int totalCount)
+        public DAOResult<BdCategory> findProdStatusTypes(string fId, string fOrgunitId, string fName, string fNumber, string fRemark, bool isDesc, int start, int limit, out int totalCount)
         {
             // Status types and price types are searched without a status filter, so all statuses
             // are returned.
-            return this.findBdCategories(fId, fOrgunited, ConstData.CATEGORY_PROD_STATUS_TYPE, fName, fNumber, fRemark, null, isDesc, start, limit, out totalCount);
+            return this.findBdCategories(fId, fOrgunitId, ConstData.CATEGORY_PROD_STATUS_TYPE, fName, fNumber, fRemark, null, isDesc, start, limit, out totalCount);
         }
         
-        public DAOResult<BdCategory> findProdPriceTypes(string fId, string fOrgunited, string fName, string fNumber, string fRemark, bool isDesc, int start, int limit, out int totalCount)
+        public DAOResult<BdCategory> findProdPriceTypes(string fId, string fOrgunitId, string fName, string fNumber, string fRemark, bool isDesc, int start, int limit, out int totalCount)
         {
             //条件筛选
-            return this.findBdCategories(fId, fOrgunited, ConstData.CATEGORY_PROD_PRICE_TYPE, fName, fNumber, fRemark, null, isDesc, start, limit, out totalCount);
+            return this.findBdCategories(fId, fOrgunitId, ConstData.CATEGORY_PROD_PRICE_TYPE, fName, fNumber, fRemark, null, isDesc, start, limit, out totalCount);
         }
 
         /// <summary>
@@ -240,10 +240,10 @@ namespace LanleRel.Dao.Bd.Impl
                 if (sameCategoryList.Count > 0)
                 {
                     //查到对象，和本身不是同一个对象
-                    BdCategory soldCategory = sameCategoryList.First();
+                    BdCategory sameCategory = sameCategoryList.First();
                     // A match that is the record being updated is not a duplicate; renaming a
                     // category to its own current name must still succeed.
-                    if (soldCategory.FId != category.FId)
+                    if (sameCategory.FId != category.FId)
                     {
                         return new DAOResult<string>(false, "该规格存在，保存失败", null);
 
@@ -317,11 +317,11 @@ namespace LanleRel.Dao.Bd.Impl
         {
             // If several categories share the type and number, the first one the database returns
             // is used, in no defined order.
-            List<string> iterms = (from bc in dbEntities.BdCategory where (bc.FType == FType && bc.FNumber == FNumber) select bc.FId).ToList();
+            List<string> fIds = (from bc in dbEntities.BdCategory where (bc.FType == FType && bc.FNumber == FNumber) select bc.FId).ToList();
 
-            if (null != iterms && iterms.Count > 0)
+            if (null != fIds && fIds.Count > 0)
             {
-                return iterms.First();
+                return fIds.First();
             }
             else
             {

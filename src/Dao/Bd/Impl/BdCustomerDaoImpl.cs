@@ -242,8 +242,8 @@ namespace LanleRel.Dao.Bd.Impl
                 // Uniqueness of FNumber is checked only among customers whose status is the active
                 // one, so a number that belongs only to inactive customers can be reused by a new
                 // record.
-                List<string> fIDList = dbEntities.BdCustomer.Where(ifCustomer => ifCustomer.FNumber.Equals(customer.FNumber) && ifCustomer.FStatusId.Equals(statusId)).Select(ifCustomer => ifCustomer.FNumber).ToList<string>();
-                if (fIDList.Count > 0)
+                List<string> fNumberList = dbEntities.BdCustomer.Where(ifCustomer => ifCustomer.FNumber.Equals(customer.FNumber) && ifCustomer.FStatusId.Equals(statusId)).Select(ifCustomer => ifCustomer.FNumber).ToList<string>();
+                if (fNumberList.Count > 0)
                 {
                     return new DAOResult<string>(false, "该客户编号已存在，无法保存。", null);
                 }
@@ -398,7 +398,7 @@ namespace LanleRel.Dao.Bd.Impl
                 return new DAOResult<string>(false, "客户状态元数据信息不存在，无法删除数据", null);
             }
 
-            bdCustomer.FStatusId = statusId; ;
+            bdCustomer.FStatusId = statusId;
             dbEntities.SaveChanges();
 
             return new DAOResult<string>(true, null, null);

@@ -18,7 +18,7 @@ namespace LanleRel.Dao.Bd.Impl
         LanleRelEntities dbEntities = new LanleRelEntities();
         #region 查询产品列表
         //根据条件来查询商品
-        public DAOResult<BdProduct> getProducts(string fId, string fOrgunited, string fNumber, string fName, string fModelId, string fUnitId, string fReMark, string fStatusId,
+        public DAOResult<BdProduct> getProducts(string fId, string fOrgunitId, string fNumber, string fName, string fModelId, string fUnitId, string fReMark, string fStatusId,
             string fFromQty, string fEndQty, int start, int limit, out int totalCount)
         {
 
@@ -29,8 +29,8 @@ namespace LanleRel.Dao.Bd.Impl
             // "12" also matches "A120".
             if (fId != null && ConstData.EMPTY_STRING != fId)
                 predGeneral = predGeneral.And(prod => prod.FId.Contains(fId));
-            if (fOrgunited != null && ConstData.EMPTY_STRING != fOrgunited)
-                predGeneral = predGeneral.And(prod => prod.FOrgunitId.Contains(fOrgunited));
+            if (fOrgunitId != null && ConstData.EMPTY_STRING != fOrgunitId)
+                predGeneral = predGeneral.And(prod => prod.FOrgunitId.Contains(fOrgunitId));
             if (fNumber != null && ConstData.EMPTY_STRING != fNumber)
                 predGeneral = predGeneral.And(prod => prod.FNumber.Contains(fNumber));
             if (fName != null && ConstData.EMPTY_STRING != fName)
@@ -71,11 +71,11 @@ namespace LanleRel.Dao.Bd.Impl
         }
 
         //根据条件查询商品以及ProductInfo
-        public DAOResult<ProductInfo> getProductInfos(string fId, string fOrgunited, string fNumber, string fName, string fModelId, string fUnitId, string fReMark, string fStatusId,
+        public DAOResult<ProductInfo> getProductInfos(string fId, string fOrgunitId, string fNumber, string fName, string fModelId, string fUnitId, string fReMark, string fStatusId,
             string fFromQty, string fEndQty, int start, int limit, out int totalCount)
         {
             // The same filters and paging apply; totalCount comes straight from getProducts.
-            DAOResult<BdProduct> daoProds = getProducts(fId, fOrgunited, fNumber, fName, fModelId, fUnitId, fReMark, fStatusId,
+            DAOResult<BdProduct> daoProds = getProducts(fId, fOrgunitId, fNumber, fName, fModelId, fUnitId, fReMark, fStatusId,
                 fFromQty, fEndQty, start, limit, out totalCount);
             if (!daoProds.result)
                 return new DAOResult<ProductInfo>(false, daoProds.msg, null);
@@ -322,8 +322,8 @@ namespace LanleRel.Dao.Bd.Impl
             // Deletion is a status change, not a row removal: the product is moved to the
             // PRODUCT_STATUS_NO status of its own orgunit. First() throws if that orgunit has no
             // such status type.
-            string prodStatus40Id = catDao.findProdStatusTypes(null, delProduct.FOrgunitId, ConstData.PRODUCT_STATUS_NO, null, null, false, 0, 1, out resCount).resultSet.First().FId;
-            delProduct.FStatusId = prodStatus40Id;
+            string prodStatusNoId = catDao.findProdStatusTypes(null, delProduct.FOrgunitId, ConstData.PRODUCT_STATUS_NO, null, null, false, 0, 1, out resCount).resultSet.First().FId;
+            delProduct.FStatusId = prodStatusNoId;
             dbEntities.SaveChanges();
             return new DAOResult<BdProduct>(true, null, null);
         }
@@ -334,7 +334,7 @@ namespace LanleRel.Dao.Bd.Impl
 
             // First() throws when no product has this number; the number is not unique across
             // statuses, so any one of several matches may be returned.
-            ProductInfo products = dbEntities.BdProduct.Where(prod => prod.FNumber == FNumber)
+            ProductInfo product = dbEntities.BdProduct.Where(prod => prod.FNumber == FNumber)
                 .Select(prod => new ProductInfo
                 {
                     ProductId = prod.FId,
@@ -342,7 +342,7 @@ namespace LanleRel.Dao.Bd.Impl
                     ProductNumber = prod.FNumber
                 }).First();
 
-            return products;
+            return product;
         }
         #endregion
 
@@ -361,42 +361,42 @@ namespace LanleRel.Dao.Bd.Impl
         public List<ProductInfo> getProductInfoByFType(string FType)
         {
             //先通过商品价格类型查找商品价格
-            List<BdProductPrice> lt = dbEntities.BdProductPrice.Where(ba => ba.FType == FType).ToList();
+            List<BdProductPrice> priceList = dbEntities.BdProductPrice.Where(ba => ba.FType == FType).ToList();
             // All products and categories are loaded into memory and matched in loops; every
             // product is returned, and ProductPrice stays unset for those with no price of type
             // FType.
-            List<BdProduct> pd = dbEntities.BdProduct.ToList();
-            List<BdCategory> Cy = dbEntities.BdCategory.ToList();
-            List<ProductInfo> lt1 = new List<ProductInfo>();
+            List<BdProduct> productList = dbEntities.BdProduct.ToList();
+            List<BdCategory> categoryList = dbEntities.BdCategory.ToList();
+            List<ProductInfo> productInfoList = new List<ProductInfo>();
             ProductInfo pi = null;
-            foreach (var i in pd)
+            foreach (var product in productList)
             {
                 pi = new ProductInfo();
-                pi.ProductId = i.FId;
-                pi.ProductName = i.FName;
-                pi.ProductNumber = i.FNumber;
-                pi.ProductUnitId = i.FUnitId;
-                pi.ProductModelId = i.FModelId;
-                pi.ProductQty = i.FQty;
-                pi.ProductRemark = i.FRemark;
-                pi.ProductStatusId = i.FStatusId;
-                pi.ProductOrgId = i.FOrgunitId;
+                pi.ProductId = product.FId;
+                pi.ProductName = product.FName;
+                pi.ProductNumber = product.FNumber;
+                pi.ProductUnitId = product.FUnitId;
+                pi.ProductModelId = product.FModelId;
+                pi.ProductQty = product.FQty;
+                pi.ProductRemark = product.FRemark;
+                pi.ProductStatusId = product.FStatusId;
+                pi.ProductOrgId = product.FOrgunitId;
                 //查找商品对应的价格
-                foreach (var j in lt)
+                foreach (var price in priceList)
                 {
                     // If a product has several prices of this type, the last one in the list wins.
-                    if (pi.ProductId == j.FProductId)
-                        pi.ProductPrice = j.FPrice;
+                    if (pi.ProductId == price.FProductId)
+                        pi.ProductPrice = price.FPrice;
                 }
                 //查找商品对应的型号
-                foreach (var k in Cy)
+                foreach (var category in categoryList)
                 {
-                    if (pi.ProductModelId == k.FId)
-                        pi.ProductModelName = k.FName;
+                    if (pi.ProductModelId == category.FId)
+                        pi.ProductModelName = category.FName;
                 }
-                lt1.Add(pi);
+                productInfoList.Add(pi);
             }
-            return lt1;
+            return productInfoList;
         }
     }
 }

@@ -58,8 +58,7 @@ namespace LanleRel.Dao.Bd.Impl
                 dbEntities.BdRole
                 .Where(strWhere.ToString(),lsOp)
                 .OrderBy(ordrBy.ToString());
-            List<BdRole> roleList1 = roleList.ToList();
-            return roleList1;
+            return roleList.ToList();
         }
     }
 }

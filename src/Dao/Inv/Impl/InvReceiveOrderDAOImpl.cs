@@ -53,8 +53,8 @@ namespace LanleRel.Dao.Inv.Impl
                     // Without a to-date the range ends at the current moment.
                     strDate = DateUtils.GetCurDateFormat("yyyy/MM/dd HH:mm:ss");
                 }
-                System.Data.Entity.Core.Objects.ObjectParameter parameter1 = new System.Data.Entity.Core.Objects.ObjectParameter("FBillDateTo", DateUtils.ParseStringToDateTime(strDate));
-                listParameter.Add(parameter1);
+                System.Data.Entity.Core.Objects.ObjectParameter paramFBillDateTo = new System.Data.Entity.Core.Objects.ObjectParameter("FBillDateTo", DateUtils.ParseStringToDateTime(strDate));
+                listParameter.Add(paramFBillDateTo);
             }
             //状态条件
             if (filters["FStatusId"] != null && !filters["FStatusId"].ToString().Equals(""))
@@ -79,9 +79,9 @@ namespace LanleRel.Dao.Inv.Impl
 
             System.Data.Entity.Core.Objects.ObjectParameter[] parameters = new System.Data.Entity.Core.Objects.ObjectParameter[listParameter.Count];
             int indexParameter = 0;
-            foreach (System.Data.Entity.Core.Objects.ObjectParameter demoParameter in listParameter)
+            foreach (System.Data.Entity.Core.Objects.ObjectParameter item in listParameter)
             {
-                parameters[indexParameter] = demoParameter;
+                parameters[indexParameter] = item;
                 indexParameter++;
             }
             // Parameter names must match the @names in the where text; the Hashtable-driven checks

@@ -15,9 +15,9 @@ namespace LanleRel.Dao.Inv.Impl
         {
             // Returns every line whose FParentId equals the given id; no matches give an empty
             // list, not null.
-            List<InvReceiveOrderDetail> invReceiverOrderDetailList =
+            List<InvReceiveOrderDetail> invReceiveOrderDetailList =
                                     dbEntities.InvReceiveOrderDetail.Where(s => s.FParentId == FParentId).ToList();
-            return invReceiverOrderDetailList;
+            return invReceiveOrderDetailList;
         }
 
     }

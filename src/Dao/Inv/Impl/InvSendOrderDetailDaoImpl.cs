@@ -35,18 +35,18 @@ namespace LanleRel.Dao.Inv.Impl
         {
             // Loads the tracked line by FId and copies every editable field onto it; if no row
             // matches, nothing changes and SaveChanges writes nothing.
-            List<InvSendOrderDetail> dataList = dbEntities.InvSendOrderDetail.Where(ba => ba.FId == sendOrderDetail.FId).ToList<InvSendOrderDetail>();
-            foreach (InvSendOrderDetail ba in dataList)
+            List<InvSendOrderDetail> dataList = dbEntities.InvSendOrderDetail.Where(detail => detail.FId == sendOrderDetail.FId).ToList<InvSendOrderDetail>();
+            foreach (InvSendOrderDetail detail in dataList)
             {
-                if (ba.FId.Equals(sendOrderDetail.FId))
+                if (detail.FId.Equals(sendOrderDetail.FId))
                 {
-                    ba.FParentId = sendOrderDetail.FParentId;
-                    ba.FProductId = sendOrderDetail.FProductId;
-                    ba.FQty = sendOrderDetail.FQty;
-                    ba.FNumber = sendOrderDetail.FNumber;
-                    ba.FPrice = sendOrderDetail.FPrice;
-                    ba.FAmount = sendOrderDetail.FAmount;
-                    ba.FRemark = sendOrderDetail.FRemark;
+                    detail.FParentId = sendOrderDetail.FParentId;
+                    detail.FProductId = sendOrderDetail.FProductId;
+                    detail.FQty = sendOrderDetail.FQty;
+                    detail.FNumber = sendOrderDetail.FNumber;
+                    detail.FPrice = sendOrderDetail.FPrice;
+                    detail.FAmount = sendOrderDetail.FAmount;
+                    detail.FRemark = sendOrderDetail.FRemark;
                 }
             }
             dbEntities.SaveChanges();

@@ -85,7 +85,7 @@ namespace LanleRel.Dao.Inv.Impl
                     var prodId = filters["FProductIdParam"].ToString();
                     // Finds the orders that have at least one line with this product. Order ids
                     // may repeat across lines, which only repeats values in the IN set.
-                    var sfIds = dbEntities.InvShortageOrderDetail.Where(sortageDetai => sortageDetai.FProductId.Equals(prodId)).Select(sortageDetai => sortageDetai.FParentId).ToList();
+                    var sfIds = dbEntities.InvShortageOrderDetail.Where(shortageDetail => shortageDetail.FProductId.Equals(prodId)).Select(shortageDetail => shortageDetail.FParentId).ToList();
                     var ids="{";
                     foreach (string parentId  in sfIds)
                     {
@@ -146,9 +146,9 @@ namespace LanleRel.Dao.Inv.Impl
             // Sets an order's status after checking that the order, the modifier account and the
             // status category all exist. Nothing is saved if any check fails.
             InvShortageOrder shortageOrder = null;
-            var sOrderss = from sortageOrder in dbEntities.InvShortageOrder
-                           where sortageOrder.FId == fId
-                           select sortageOrder;
+            var sOrderss = from shortageOrd in dbEntities.InvShortageOrder
+                           where shortageOrd.FId == fId
+                           select shortageOrd;
 
             var ss = sOrderss.ToList();
             if (ss.Count <= 0)
@@ -159,8 +159,8 @@ namespace LanleRel.Dao.Inv.Impl
             shortageOrder = ss.First();
 
             // 业务员
-            IBdAccountDao IBdAccountDao = new BdAccountDaoImpl();
-            var modifierAccount = IBdAccountDao.GetAccountByFId(modifierId);
+            IBdAccountDao accountDao = new BdAccountDaoImpl();
+            var modifierAccount = accountDao.GetAccountByFId(modifierId);
             if (null == modifierAccount)
             {
                 return new DAOResult<string>(false, "该用户不存在，无法修改状态。", null);
@@ -207,7 +207,7 @@ namespace LanleRel.Dao.Inv.Impl
             {
                 string fId = filters["Fid"].ToString();
 
-                predicate = predicate.And(ordertDetail => ordertDetail.FParentId.Equals(fId));
+                predicate = predicate.And(orderDetail => orderDetail.FParentId.Equals(fId));
             }
 
             var result = dbEntities.InvShortageOrderDetail.Where(predicate);
@@ -216,7 +216,7 @@ namespace LanleRel.Dao.Inv.Impl
             totalCount = result.Count();
             
             // Lines are sorted by product id, descending, so pages stay stable.
-            var list = result.OrderByDescending(ordertDetail => ordertDetail.FProductId).Skip(paggingParams.Start).Take(paggingParams.Limit).ToList();
+            var list = result.OrderByDescending(orderDetail => orderDetail.FProductId).Skip(paggingParams.Start).Take(paggingParams.Limit).ToList();
 
             return new DAOResult<InvShortageOrderDetail>(true, "", list);
         }
