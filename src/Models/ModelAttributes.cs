@@ -7,8 +7,6 @@ using System.Data.Entity.Core.Metadata.Edm;
 // (isForeignKey = true), with role 1 the principal (the 1 or 0..1 end) and role 2 the dependent (the * end).
 // These must agree with the CSDL in LanleRelModel.csdl (names, roles, multiplicities).
 // The dependent FK column of each relationship is given in the comment after it.
-// Where the code gives no way to tell a creator from a modifier, lower number = creator (BdMessage: _1 = sender),
-// and InvShortageOrder _13/_14/_15 follow the send/receive order pattern (approver/creator/modifier).
 
 [assembly: EdmSchemaAttribute()]
 
@@ -22,27 +20,27 @@ using System.Data.Entity.Core.Metadata.Edm;
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDACCOUN_REFERENCE_BDORGUNI", "BdOrgunit", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdOrgunit), "BdAccount", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdAccount), true)]
 // BdAccount.FRoleId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDACCOUN_REFERENCE_BDROLE", "BdRole", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdRole), "BdAccount", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdAccount), true)]
-// BdCategory.FCreatorId (creator; chosen, see the header)
+// BdCategory.FCreatorId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDCATEGO_REFERENCE_BDACCOUN_8", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "BdCategory", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdCategory), true)]
-// BdCategory.FModifierId (modifier; chosen, see the header)
+// BdCategory.FModifierId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDCATEGO_REFERENCE_BDACCOUN_9", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "BdCategory", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdCategory), true)]
-// BdEmployee.FCreatorId (creator; chosen, see the header)
+// BdEmployee.FCreatorId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDEMPLOY_REFERENCE_BDACCOUN_3", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "BdEmployee", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdEmployee), true)]
-// BdEmployee.FModifierId (modifier; chosen, see the header)
+// BdEmployee.FModifierId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDEMPLOY_REFERENCE_BDACCOUN_4", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "BdEmployee", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdEmployee), true)]
-// BdMessage.FSenderId (sender; chosen, see the header)
+// BdMessage.FSenderId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDMESSAG_REFERENCE_BDACCOUN_1", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "BdMessage", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdMessage), true)]
-// BdMessage.FReceiverId (receiver; chosen, see the header)
+// BdMessage.FReceiverId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDMESSAG_REFERENCE_BDACCOUN_2", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "BdMessage", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdMessage), true)]
 // BdOrgunit.FCreatorId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDORGUNI_REFERENCE_BDACCOUN", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "BdOrgunit", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdOrgunit), true)]
-// BdProduct.FCreatorId (creator; chosen, see the header)
+// BdProduct.FCreatorId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDPRODUC_REFERENCE_BDACCOUN_5", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "BdProduct", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdProduct), true)]
-// BdProduct.FModifierId (modifier; chosen, see the header)
+// BdProduct.FModifierId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDPRODUC_REFERENCE_BDACCOUN_6", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "BdProduct", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdProduct), true)]
-// BdProductPrice.FCreatorId (BdProductPrice creator; chosen, see the header)
+// BdProductPrice.FCreatorId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDPRODUC_REFERENCE_BDACCOUN_7", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "BdProductPrice", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdProductPrice), true)]
-// BdProductPrice.FModifierId (BdProductPrice modifier; chosen, see the header)
+// BdProductPrice.FModifierId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDPRODUC_REFERENCE_BDACCOUN_8", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "BdProductPrice", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdProductPrice), true)]
 // BdRoleMenu.FCreatorId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDROLEME_REFERENCE_BDACCOUN", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "BdRoleMenu", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdRoleMenu), true)]
@@ -58,11 +56,11 @@ using System.Data.Entity.Core.Metadata.Edm;
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDACCOUN_11", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "InvSendOrder", RelationshipMultiplicity.Many, typeof(LanleRel.Models.InvSendOrder), true)]
 // InvSendOrder.FModifierId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_INVSENDO_REFERENCE_BDACCOUN_12", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "InvSendOrder", RelationshipMultiplicity.Many, typeof(LanleRel.Models.InvSendOrder), true)]
-// InvShortageOrder.FApproverId (approver; chosen, see the header)
+// InvShortageOrder.FApproverId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDACCOUN_13", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "InvShortageOrder", RelationshipMultiplicity.Many, typeof(LanleRel.Models.InvShortageOrder), true)]
-// InvShortageOrder.FCreatorId (creator; chosen, see the header)
+// InvShortageOrder.FCreatorId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDACCOUN_14", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "InvShortageOrder", RelationshipMultiplicity.Many, typeof(LanleRel.Models.InvShortageOrder), true)]
-// InvShortageOrder.FModifierId (modifier; chosen, see the header)
+// InvShortageOrder.FModifierId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_INVSHORT_REFERENCE_BDACCOUN_15", "BdAccount", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdAccount), "InvShortageOrder", RelationshipMultiplicity.Many, typeof(LanleRel.Models.InvShortageOrder), true)]
 // BdEmployee.FOrgunitId
 [assembly: EdmRelationshipAttribute("LanleRelModel", "FK_BDEMPLOY_REFERENCE_BDORGUNI", "BdOrgunit", RelationshipMultiplicity.ZeroOrOne, typeof(LanleRel.Models.BdOrgunit), "BdEmployee", RelationshipMultiplicity.Many, typeof(LanleRel.Models.BdEmployee), true)]

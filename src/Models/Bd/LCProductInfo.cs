@@ -4,21 +4,21 @@ using System.Collections;
 namespace LanleRel.Models.Bd
 {
     /// <summary>
-    /// Product view holding the three regional prices as separate string properties, so each region
-    /// can be bound as its own column.
+    /// Product view holding the retail, wholesale and other prices as separate string properties, so
+    /// each price type can be bound as its own column.
     /// </summary>
     public class LCProductInfo : ProductInfo
     {
         /// <summary>
-        /// 上海地区价格
+        /// 零售价格
         /// </summary>
         private String productPrice1;
         /// <summary>
-        /// 宁波地区价格
+        /// 批发价格
         /// </summary>
         private String productPrice2;
         /// <summary>
-        /// 东莞地区价格
+        /// 其他价格
         /// </summary>
         private String productPrice3;
 
@@ -28,7 +28,7 @@ namespace LanleRel.Models.Bd
         }
 
         /// <summary>
-        /// Copies every shared field from the source product, then picks the regional prices out of
+        /// Copies every shared field from the source product, then picks the three type prices out of
         /// its price table.
         /// </summary>
         public LCProductInfo(ProductInfo prodInfo)
@@ -47,9 +47,8 @@ namespace LanleRel.Models.Bd
             this.ProductOrgId = prodInfo.ProductOrgId;
             this.ProductOrgName = prodInfo.ProductOrgName;
             this.LastModeifyTime = prodInfo.LastModeifyTime;
-            // Each price entry is matched by key against the three regional category constants;
-            // entries with any other key are ignored, and a region with no entry keeps a null
-            // price.
+            // Each price entry is matched by key against the three price type constants; entries
+            // with any other key are ignored, and a type with no entry keeps a null price.
             foreach (DictionaryEntry d in prodInfo.prices)
             {
                 if (d.Key.Equals(Comm.ConstData.CATEGORY_PROD_PRICE_LC_TYPE1))

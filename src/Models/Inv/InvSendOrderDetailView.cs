@@ -19,7 +19,7 @@ namespace LanleRel.Models.Inv
         /// </summary>
         private String _FProductInventoryQty;
         /// <summary>
-        /// Quantity and line number are 64-bit; price and amount use decimal to avoid binary
+        /// Ordered and shipped quantities are 64-bit; price and amount use decimal to avoid binary
         /// rounding on money values.
         /// </summary>
         private Int64 _FQty;

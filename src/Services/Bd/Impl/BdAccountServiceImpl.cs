@@ -19,18 +19,12 @@ namespace LanleRel.Services.Bd.Impl
 
         public BdAccount GetAccountByFAccount(string account)
         {
-            BdAccount result = null;
-
-            result = accountDao.GetAccountByFAccount(account);
-            return result;
+            return accountDao.GetAccountByFAccount(account);
         }
 
         public BdAccount GetAccountByFId(string FId)
         {
-            BdAccount result = null;
-
-            result = accountDao.GetAccountByFId(FId);
-            return result;
+            return accountDao.GetAccountByFId(FId);
         }
 
         public void AddAccount(BdAccount account)

@@ -18,7 +18,7 @@ namespace LanleRel.Services.Bd.Impl
         /// <param name="fName">名称</param>
         /// <param name="start">翻页开始</param>
         /// <param name="limit">每页条数</param>
-        /// <param name="totalCount">总页数</param>
+        /// <param name="totalCount">总条数</param>
         /// <returns>查询结果</returns>
         public List<BdCategory> findModelCategories(string fName, string fRemark, int start, int limit, out int totalCount)
         {
@@ -53,7 +53,7 @@ namespace LanleRel.Services.Bd.Impl
         /// <param name="fName">名称</param>
         /// <param name="start">翻页开始</param>
         /// <param name="limit">每页条数</param>
-        /// <param name="totalCount">总页数</param>
+        /// <param name="totalCount">总条数</param>
         /// <returns>查询结果</returns>
         public List<BdCategory> findInvShortageOrderStatusCategories(string fName, int start, int limit, out int totalCount)
         {

@@ -50,7 +50,7 @@ namespace LanleRel.Services.Bd.Impl
 
             //获取有效状态的FId FIND FTYPEID， FNUMBER,Y
             IBdCategoryDao categoryDao = new BdCategoryDaoImpl();
-            string validStateFId = categoryDao.QueryCategoryFIdByFTypeAndFNumber(ConstData.CATEGORY_CUSTOMER_STATUS_TYPE, "Y");
+            string validStateFId = categoryDao.QueryCategoryFIdByFTypeAndFNumber(ConstData.CATEGORY_CUSTOMER_STATUS_TYPE, ConstData.CUSTOMER_STATUS_YES);
 
             param.fStatusID = validStateFId;
 
@@ -81,12 +81,12 @@ namespace LanleRel.Services.Bd.Impl
 
         public void saveOrUpdateCustomer(Models.Bd.BdCustomerView customer, out string FId)
         {
-            DAOResult<string> resultSet = customerDao.saveOrUpdateCustomer(customer);
+            DAOResult<string> daoResult = customerDao.saveOrUpdateCustomer(customer);
 
-            if (!resultSet.result)
-                throw new Exception(resultSet.msg);
+            if (!daoResult.result)
+                throw new Exception(daoResult.msg);
 
-            FId = resultSet.resultSet.First();
+            FId = daoResult.resultSet.First();
         }
 
         public void deleteCustomer(string FID)

@@ -15,7 +15,7 @@ namespace LanleRel.Services.Bd.Impl
         private IBdProductDao productDao = new BdProductDaoImpl();
         private IBdOrgunitDao orgunitDao = new BdOrgunitDaoImpl();
 
-        private string getValiableStatusID()
+        private string getValidStatusID()
         {
             string statusId = null;
             //查询部门ID
@@ -51,7 +51,7 @@ namespace LanleRel.Services.Bd.Impl
             orgunitId = orgunitResult.resultSet.First();
 
             //产品状态查询条件
-            string productValidStatus = getValiableStatusID();
+            string productValidStatus = getValidStatusID();
 
             //调用产品数据库类型查询产品类
             DAOResult<BdProduct> result = productDao.getProducts(fId, orgunitId, fNumber, fName, fModelId, fUnitId, fReMark, productValidStatus, fFromQty, fEndQty, start, limit, out totalCount);
@@ -77,7 +77,7 @@ namespace LanleRel.Services.Bd.Impl
             orgunitId = orgunitResult.resultSet.First();
 
             //产品状态查询条件
-            string productValidStatus = getValiableStatusID();
+            string productValidStatus = getValidStatusID();
 
             //2、检索
             DAOResult<ProductInfo> result = productDao.getProductInfos(fId, orgunitId, fNumber, fName, fModelId, fUnitId, fReMark, productValidStatus, null, null, start, limit, out totalCount);
@@ -101,7 +101,6 @@ namespace LanleRel.Services.Bd.Impl
 
         public void saveOrUpdateProductInfo(LCProductInfo productinfo, string fAccountId, out string Fid)
         {
-            ProductInfo bdProduct = productinfo;
 
             //添加产品状态属性
             IBdCategoryDao categoryDao = new BdCategoryDaoImpl();
@@ -110,7 +109,7 @@ namespace LanleRel.Services.Bd.Impl
             categoryDao.findProdStatusTypes(null, productinfo.ProductOrgId, ConstData.PRODUCT_STATUS_YES,
                 null, null, false, 0, 1, out totalCount);
             BdCategory category = result.resultSet.First();
-            bdProduct.ProductStatusId = category.FId;
+            productinfo.ProductStatusId = category.FId;
 
             //添加价格属性
             Hashtable prices = new Hashtable();
@@ -126,19 +125,19 @@ namespace LanleRel.Services.Bd.Impl
             {
                 prices.Add(ConstData.CATEGORY_PROD_PRICE_LC_TYPE3, productinfo.ProductPrice3);
             }
-            bdProduct.prices = prices;
+            productinfo.prices = prices;
 
-            DAOResult<string> resultSet = productDao.saveOrUpdateProductInfo(bdProduct, fAccountId);
-            if (!resultSet.result)
-                throw new Exception(resultSet.msg);
-            Fid = resultSet.resultSet.First();
+            DAOResult<string> daoResult = productDao.saveOrUpdateProductInfo(productinfo, fAccountId);
+            if (!daoResult.result)
+                throw new Exception(daoResult.msg);
+            Fid = daoResult.resultSet.First();
         }
 
         public void deleteProduct(string productId)
         {
-            DAOResult<BdProduct> resultSet = productDao.deleteProduct(productId);
-            if (!resultSet.result)
-                throw new Exception(resultSet.msg);
+            DAOResult<BdProduct> daoResult = productDao.deleteProduct(productId);
+            if (!daoResult.result)
+                throw new Exception(daoResult.msg);
         }
 
         //获取产品类型,需要一些属性：ID，Name

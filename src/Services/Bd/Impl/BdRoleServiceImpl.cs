@@ -12,7 +12,7 @@ namespace LanleRel.Services.Bd.Impl
     public class BdRoleServiceImpl : IBdRoleService
     {
         // 初始化角色Dao类
-        IBdRoleDao objDAO = new BdRoleDaoImpl();
+        IBdRoleDao roleDao = new BdRoleDaoImpl();
 
         /// <summary>
         /// 根据机构查询对应角色信息
@@ -23,7 +23,7 @@ namespace LanleRel.Services.Bd.Impl
         {
             // Passes the id through unchanged, so an empty or unknown id gives whatever list the
             // DAO returns for it.
-            return objDAO.QueryRoleListByFOrgunit(FOrgunitId);
+            return roleDao.QueryRoleListByFOrgunit(FOrgunitId);
         }
     }
 }

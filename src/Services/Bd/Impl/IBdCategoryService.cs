@@ -71,7 +71,7 @@ namespace LanleRel.Services.Bd.Impl
         BdCategory getCategory(string FName, string FType);
 
         /// <summary>
-        /// 通过产品编码和类型查询分类产品
+        /// 通过编码和类型查询分类
         /// </summary>
         BdCategory GetCategoryByFNumberAndFType(string FNumber, string FType);
 

@@ -115,7 +115,7 @@ namespace LanleRel.Services.Inv.Impl
                 {
                     int i = 5; //excle行号
                     long qty = 0;//数量总计
-                    double price = 0;//金额总计
+                    double amount = 0;//金额总计
                     foreach (InvSendOrderDetail detail in sendOrder.InvSendOrderDetail)
                     {
                         BdProduct product = detail.BdProduct; //获取明细对应的产品
@@ -164,7 +164,7 @@ namespace LanleRel.Services.Inv.Impl
                         cellRemark.CellStyle = cellStyleNav;
 
                         qty = qty + detail.FQty;
-                        price = price + (double)detail.FAmount;
+                        amount = amount + (double)detail.FAmount;
                         i = i + 1;
                     }
                     //写合计
@@ -186,7 +186,7 @@ namespace LanleRel.Services.Inv.Impl
                         }
                         else if (j == 1)
                         {
-                            MoneyUtils moneyUtils = new MoneyUtils(price);
+                            MoneyUtils moneyUtils = new MoneyUtils(amount);
                             cellTotal.SetCellValue(moneyUtils.Convert());
                         }
                     }
@@ -283,20 +283,19 @@ namespace LanleRel.Services.Inv.Impl
                     foreach (InvSendOrderDetail existDetail in sendOrder.InvSendOrderDetail)
                     {
                         //对于已有明细，找不到对应提交明细的，添加到删除序列中
-                        InvSendOrderDetail detail = existDetail;
                         if (sendOrderView.FDetails != null)
                         {
                             Boolean isScan = false;
                             foreach (InvSendOrderDetailView viewDetail in sendOrderView.FDetails)
                             {
-                                if (detail.FId.Equals(viewDetail.FId))
+                                if (existDetail.FId.Equals(viewDetail.FId))
                                 {
                                     isScan = true;
                                     break;
                                 }
                             }
                             if(!isScan)
-                                deleteList.Add(detail);
+                                deleteList.Add(existDetail);
                         }
                     }
                 }

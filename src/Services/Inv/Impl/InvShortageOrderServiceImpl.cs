@@ -22,12 +22,12 @@ namespace LanleRel.Services.Inv.Impl
         public List<InvShortageOrderView> QueryInvShortageOrderPaggingByParam(PagingParams paggingParams, out int totalCount)
         {
             List<InvShortageOrderView> viewResultList = new List<InvShortageOrderView>();
-            DAOResult<InvShortageOrder> quertResult = shortageOrderDAO.QueryShortageOrderPaggingByParam(paggingParams, out totalCount);
-            if (!quertResult.result)
+            DAOResult<InvShortageOrder> queryResult = shortageOrderDAO.QueryShortageOrderPaggingByParam(paggingParams, out totalCount);
+            if (!queryResult.result)
             {
-                throw new Exception(quertResult.msg);
+                throw new Exception(queryResult.msg);
             }
-            List<InvShortageOrder> dataList = quertResult.resultSet;
+            List<InvShortageOrder> dataList = queryResult.resultSet;
             InvShortageOrderView view;
             foreach (InvShortageOrder order in dataList)
             {
@@ -52,14 +52,14 @@ namespace LanleRel.Services.Inv.Impl
         public void closeShortageOrder(string fId, string modifierId)
         {
             string statusId = null;
-            int catrgoryTotalCount = 0;
-            IBdCategoryService catrgoryService = new Bd.Impl.BdCategoryServiceImpl();
+            int categoryTotalCount = 0;
+            IBdCategoryService categoryService = new Bd.Impl.BdCategoryServiceImpl();
             // Asks for one row from offset 0, enough to fetch the single Invalid status id.
-            List<BdCategory> catrgoryList = catrgoryService.findInvShortageOrderStatusCategories(ConstData.CATEGORY_INV_SHORTAGE_STATUS_INVALID, 0, 1, out catrgoryTotalCount);
-            if (catrgoryList.Count <= 0)
+            List<BdCategory> categoryList = categoryService.findInvShortageOrderStatusCategories(ConstData.CATEGORY_INV_SHORTAGE_STATUS_INVALID, 0, 1, out categoryTotalCount);
+            if (categoryList.Count <= 0)
                 throw new Exception("欠货单状态不存在，无法修改状态");
             else
-                statusId = catrgoryList.First().FId;
+                statusId = categoryList.First().FId;
             IInvShortageOrderDAO shortageOrderDAO = new InvShortageOrderDAOImpl();
             shortageOrderDAO.updateShortageOrderStatus(fId, modifierId, statusId);
         }
@@ -109,19 +109,17 @@ namespace LanleRel.Services.Inv.Impl
         }
 
         /// <summary>
-        /// Returns the bill date string that the DAO puts first in its result set; a failed result
-        /// throws with the DAO message.
+        /// Returns the parent shortage order's FId, which the DAO puts first in its result set; a
+        /// failed result throws with the DAO message.
         /// </summary>
         public string UpdateShortageOrderDetail(string fId, string fParentId, string returnNum, string modifierId)
         {
-            string FBillDate;
             DAOResult<string> daoResult = shortageOrderDAO.UpdateShortageOrderDetail(fId, fParentId, returnNum, modifierId);
             if (!daoResult.result)
             {
                 throw new Exception(daoResult.msg);
             }
-            FBillDate = daoResult.resultSet.First();
-            return FBillDate;
+            return daoResult.resultSet.First();
         }
 
         /// <summary>
@@ -153,15 +151,15 @@ namespace LanleRel.Services.Inv.Impl
             // new id; returned quantity and parent id are left for the relationship to set.
             if (shortageOrderNew.InvShortageOrderDetail != null)
             {
-                InvShortageOrderDetail orderDitail;
+                InvShortageOrderDetail orderDetail;
                 foreach (InvShortageOrderDetail detail in shortageOrderNew.InvShortageOrderDetail)
                 {
-                    orderDitail = new InvShortageOrderDetail();
-                    orderDitail.FId = Comm.Utils.GuidUtils.getGuid();
-                    orderDitail.FProductId = detail.FProductId;
-                    orderDitail.FNumber = detail.FNumber;
-                    orderDitail.FRemark = detail.FRemark;
-                    shortageOrder.InvShortageOrderDetail.Add(orderDitail);
+                    orderDetail = new InvShortageOrderDetail();
+                    orderDetail.FId = Comm.Utils.GuidUtils.getGuid();
+                    orderDetail.FProductId = detail.FProductId;
+                    orderDetail.FNumber = detail.FNumber;
+                    orderDetail.FRemark = detail.FRemark;
+                    shortageOrder.InvShortageOrderDetail.Add(orderDetail);
                 }
             }
             // Save commits the new order, so FNumber is only handed back after a successful write.
@@ -184,7 +182,7 @@ namespace LanleRel.Services.Inv.Impl
                 System.IO.FileStream file = new System.IO.FileStream(sFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
                 wb = new NPOI.HSSF.UserModel.HSSFWorkbook(file);
-                NPOI.HSSF.UserModel.HSSFSheet hssHSSFSheet = (NPOI.HSSF.UserModel.HSSFSheet)wb.GetSheetAt(0);
+                NPOI.HSSF.UserModel.HSSFSheet sheet = (NPOI.HSSF.UserModel.HSSFSheet)wb.GetSheetAt(0);
 
                 NPOI.HSSF.UserModel.HSSFCellStyle style = (NPOI.HSSF.UserModel.HSSFCellStyle)wb.CreateCellStyle();
                 style.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
@@ -193,7 +191,7 @@ namespace LanleRel.Services.Inv.Impl
                 style.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
 
                 //设置录入日期
-                NPOI.HSSF.UserModel.HSSFCell dateCell = (NPOI.HSSF.UserModel.HSSFCell)hssHSSFSheet.GetRow(3).CreateCell(3);
+                NPOI.HSSF.UserModel.HSSFCell dateCell = (NPOI.HSSF.UserModel.HSSFCell)sheet.GetRow(3).CreateCell(3);
                 dateCell.SetCellValue(Comm.Utils.DateUtils.FormatDate(order.FBillDate, "yyyy-MM-dd"));
 
                 if (null != order.InvShortageOrderDetail)
@@ -205,7 +203,7 @@ namespace LanleRel.Services.Inv.Impl
                     foreach (InvShortageOrderDetail detail in order.InvShortageOrderDetail)
                     {
                         BdProduct product = detail.BdProduct;
-                        NPOI.HSSF.UserModel.HSSFRow dsRow = (NPOI.HSSF.UserModel.HSSFRow)hssHSSFSheet.CreateRow(idx);
+                        NPOI.HSSF.UserModel.HSSFRow dsRow = (NPOI.HSSF.UserModel.HSSFRow)sheet.CreateRow(idx);
                         // Without a product, columns 0 and 1 stay empty and unstyled while
                         // quantity and remark are still written.
                         if (null != product)
@@ -233,7 +231,7 @@ namespace LanleRel.Services.Inv.Impl
                     }
                     // The total row goes straight below the last line: with 3 lines at rows 5 to 7
                     // it lands on row 8, and with no lines it takes row 5 showing 0.
-                    NPOI.HSSF.UserModel.HSSFRow lastRow = (NPOI.HSSF.UserModel.HSSFRow)hssHSSFSheet.CreateRow(idx);
+                    NPOI.HSSF.UserModel.HSSFRow lastRow = (NPOI.HSSF.UserModel.HSSFRow)sheet.CreateRow(idx);
                     // All four cells are created so the border style runs across the whole row,
                     // even where a cell has no value.
                     for (int j = 0; j < 4; j++)
