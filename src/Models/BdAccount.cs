@@ -24,8 +24,9 @@ namespace LanleRel.Models
         {
             // The factory sets only the four columns that are declared non-nullable, so an account
             // built here can be saved without tripping the required-value checks. The other
-            // columns stay null until set. Passing null for fId, fAccount or fPassword fails at
-            // once, because those setters reject null.
+            // columns stay null until set. Passing null for fAccount or fPassword fails at once,
+            // because those setters reject null; a null fId is skipped by the key setter's
+            // equality check and leaves FId null.
             BdAccount bdAccount = new BdAccount();
             bdAccount.FId = fId;
             bdAccount.FAccount = fAccount;
@@ -439,8 +440,8 @@ namespace LanleRel.Models
         }
     
         /// <summary>
-        /// Single unit of this account. BdOrgunit1 below is the reverse relationship, holding the
-        /// units that refer to this account.
+        /// Single unit of this account. BdOrgunit1 below is a separate relationship, holding the
+        /// units whose FCreatorId is this account.
         /// </summary>
         [EdmRelationshipNavigationPropertyAttribute("LanleRelModel", "FK_BDACCOUN_REFERENCE_BDORGUNI", "BdOrgunit")]
         [XmlIgnoreAttribute()]

@@ -76,7 +76,7 @@ namespace LanleRel.Models
             }
             set
             {
-                // Nullable scalars have no equality guard. Assigning the current value still
+                // Only the key setter has an equality guard. Assigning the current value still
                 // reports a change, and the property counts as modified.
                 ReportPropertyChanging("FNameCn");
                 _FNameCn = StructuralObject.SetValidValue(value, true);

@@ -26,8 +26,8 @@ namespace LanleRel.Models
         /// <param name="fAction">初始化 FAction 属性。</param>
         public static BdMenu CreateBdMenu(global::System.String fId, global::System.String fName, global::System.String fNumber, global::System.String fAction)
         {
-            // All four parameters map to non-nullable columns, and each setter throws if given
-            // null.
+            // All four parameters map to non-nullable columns. A null fName, fNumber or fAction
+            // throws; a null fId is skipped by the key setter's equality check.
             return new BdMenu 
 			{
 				FId = fId, FName = fName, FNumber = fNumber, FAction = fAction
@@ -317,9 +317,6 @@ namespace LanleRel.Models
         {
             get
             {
-                // The type here is written as global::LanleRel.Models.BdMenu rather than BdMenu.
-                // Inside this class the bare name resolves to the same type, so the two getters
-                // refer to the same association.
                 return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LanleRel.Models.BdMenu>("LanleRelModel.FK_BDMENU_REFERENCE_BDMENU", "BdMenu");
             }
             set

@@ -29,8 +29,8 @@ namespace LanleRel.Models
         /// <param name="fCreateTime">Initial value of the FCreateTime property.</param>
         public static BdMessage CreateBdMessage(global::System.String fId, global::System.String fName, global::System.String fNumber, global::System.String fTitle, global::System.String fMessage, global::System.DateTime fCreateTime)
         {
-            // Every string passed here goes through a setter that calls SetValidValue with false,
-            // so a null for any of the five strings throws at once, before an entity is returned.
+            // A null fName, fNumber, fTitle or fMessage throws at once, because those setters call
+            // SetValidValue with false; a null fId is skipped by the key setter's equality check.
             return new BdMessage() { FId = fId, FName = fName, FNumber = fNumber, FTitle = fTitle, FMessage = fMessage, FCreateTime = fCreateTime };
         }
 

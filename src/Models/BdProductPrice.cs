@@ -193,9 +193,8 @@ namespace LanleRel.Models
         }
 
         /// <summary>
-        /// Two separate relationships, _7 and _8, both lead to BdAccount. The _7 and _8 in these
-        /// names do not tell which one holds the creator and which the modifier, so check the
-        /// mapping before relying on either property.
+        /// Two separate relationships both lead to BdAccount: BdAccount (_7) is the creator
+        /// (FCreatorId) and BdAccount1 (_8) the modifier (FModifierId).
         /// </summary>
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]

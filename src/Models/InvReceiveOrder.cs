@@ -21,7 +21,8 @@ namespace LanleRel.Models {
         public static InvReceiveOrder CreateInvReceiveOrder(global::System.String fId, global::System.String fNumber, global::System.String fName, global::System.DateTime fBillDate, global::System.DateTime fCreateTime) {
             
             // Properties are assigned through their setters, so each null check in SetValidValue
-            // applies here too. A null fId, fNumber or fName throws from this method.
+            // applies here too. A null fNumber or fName throws from this method; a null fId is
+            // skipped by the key setter's equality check.
             InvReceiveOrder invReceiveOrder = new InvReceiveOrder();
             invReceiveOrder.FId = fId;
             invReceiveOrder.FNumber = fNumber;
@@ -237,9 +238,9 @@ namespace LanleRel.Models {
         #region Navigation Properties
         
         /// <summary>
-        /// BdAccount, BdAccount1 and BdAccount2 all point at BdAccount and differ only in the
-        /// association name ending in 16, 17 or 18. Choose the property by that association, not by
-        /// the numeric suffix of the property name.
+        /// BdAccount, BdAccount1 and BdAccount2 all point at BdAccount: BdAccount (_16) is the
+        /// approver (FApproverId), BdAccount1 (_17) the creator (FCreatorId) and BdAccount2 (_18)
+        /// the modifier (FModifierId).
         /// </summary>
         [XmlIgnore]
         [SoapIgnore()]
@@ -451,7 +452,7 @@ namespace LanleRel.Models {
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
         public global::System.String FProductId {
-            // FProductId is likewise a plain scalar. Assigning BdProduct does not update it within
+            // FProductId is a plain scalar. Assigning BdProduct does not update it within
             // this class.
             get {
                 return _FProductId;

@@ -6,8 +6,8 @@ namespace LanleRel.Models
 {
     #region 上下文
     /// <summary>
-    /// Object context over the LanleRelEntities model; every entity set name below must match a
-    /// set in that model's container or queries and adds fail at runtime.
+    /// Object context over the LanleRelEntities container of the LanleRelModel model; every entity
+    /// set name below must match a set in that container or queries and adds fail at runtime.
     /// </summary>
     public class LanleRelEntities : ObjectContext
     {
@@ -160,8 +160,6 @@ namespace LanleRel.Models
             {
                 if ((_BdOrgunit == null))
                 {
-                    // Organisational units are the key the role service filters by when listing
-                    // roles per unit.
                     _BdOrgunit = base.CreateObjectSet<BdOrgunit>("BdOrgunit");
                 }
                 return _BdOrgunit;
@@ -245,8 +243,7 @@ namespace LanleRel.Models
             {
                 if ((_InvReceiveOrder == null))
                 {
-                    // Receiving order headers; their lines sit in the separate detail set below
-                    // and are saved on their own.
+                    // Receiving order headers; their lines sit in the separate detail set below.
                     _InvReceiveOrder = base.CreateObjectSet<InvReceiveOrder>("InvReceiveOrder");
                 }
                 return _InvReceiveOrder;
@@ -439,8 +436,8 @@ namespace LanleRel.Models
         /// </summary>
         public void AddToInvReceiveOrder(InvReceiveOrder invReceiveOrder)
         {
-            // Header and lines must both be added before one save if they are to be written
-            // together.
+            // Lines in the header's InvReceiveOrderDetail collection are added with it and written
+            // in the same save.
             base.AddObject("InvReceiveOrder", invReceiveOrder);
         }
 
